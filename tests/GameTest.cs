@@ -1,0 +1,34 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Base of every test: a fresh player (no objects, scenes, time or input), empty save data, and the game's and the
+/// plug-ins' static fields back to their start values, as when the game is launched.
+/// </summary>
+public abstract class GameTest
+{
+    protected GameTest()
+    {
+        PlayerLoop.Reset();
+        PlayerPrefs.DeleteAll();
+        foreach (Type type in typeof(title_page).Assembly.GetTypes())
+        {
+            if (type.ContainsGenericParameters) continue;
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+            type.TypeInitializer?.Invoke(null, null);
+        }
+    }
+
+    /// <summary>Makes an object with a component, inactive, so the test sets the inspector fields before Awake.</summary>
+    protected static T Make<T>(string name) where T : Component
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        return go.AddComponent<T>();
+    }
+}
