@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Reflection.Emit;
 using UnityEngine;
 using Xunit;
 
@@ -20,8 +21,18 @@ public abstract class GameTest
             if (type.ContainsGenericParameters) continue;
             foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            type.TypeInitializer?.Invoke(null, null);
+            if (type.TypeInitializer != null) RunStaticConstructor(type);
         }
+    }
+
+    /// <summary>Runs a type's static constructor again (reflection's Invoke does not), to reset its field initializers.</summary>
+    static void RunStaticConstructor(Type type)
+    {
+        var method = new DynamicMethod("cctor", null, Type.EmptyTypes, type.Module, true);
+        ILGenerator il = method.GetILGenerator();
+        il.Emit(OpCodes.Call, type.TypeInitializer);
+        il.Emit(OpCodes.Ret);
+        ((Action)method.CreateDelegate(typeof(Action)))();
     }
 
     /// <summary>Makes an object with a component, inactive, so the test sets the inspector fields before Awake.</summary>
