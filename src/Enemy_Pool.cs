@@ -341,7 +341,7 @@ public class Enemy_Pool : MonoBehaviour {
 					
 					// All copies start at this object's position plus the (x, y, z) offset, but
 					// the spawn methods move them before activating.
-					GameObject obj_list1 = Instantiate (pl1, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list1 = (GameObject)Instantiate (pl1, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					// Deactivating each copy right away marks it free for reuse by the spawn
 					// methods.
 					obj_list1.SetActive (false);
@@ -350,83 +350,83 @@ public class Enemy_Pool : MonoBehaviour {
 				}
 
 				if (pl2 != null) {
-					GameObject obj_list2 = Instantiate (pl2, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list2 = (GameObject)Instantiate (pl2, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list2.SetActive (false);
 					en_list2.Add (obj_list2);
 				}
 
 				if (pl3 != null) {
-					GameObject obj_list3 = Instantiate (pl3, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list3 = (GameObject)Instantiate (pl3, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list3.SetActive (false);
 					en_list3.Add (obj_list3);
 				}
 
 				if (pl4 != null) {
-					GameObject obj_list4 = Instantiate (pl4, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list4 = (GameObject)Instantiate (pl4, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list4.SetActive (false);
 					en_list4.Add (obj_list4);
 				}
 
 				if (pl5 != null) {
-					GameObject obj_list5 = Instantiate (pl5, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list5 = (GameObject)Instantiate (pl5, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list5.SetActive (false);
 					en_list5.Add (obj_list5);
 				}
 
 				if (pl6 != null) {
-					GameObject obj_list6 = Instantiate (pl6, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list6 = (GameObject)Instantiate (pl6, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list6.SetActive (false);
 					en_list6.Add (obj_list6);
 				}
 
 				if (pl7 != null) {
-					GameObject obj_list7 = Instantiate (pl7, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list7 = (GameObject)Instantiate (pl7, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list7.SetActive (false);
 					en_list7.Add (obj_list7);
 				}
 				if (pl8 != null) {
-					GameObject obj_list8 = Instantiate (pl8, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list8 = (GameObject)Instantiate (pl8, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list8.SetActive (false);
 					en_list8.Add (obj_list8);
 				}
 
 				if (pl9 != null) {
-					GameObject obj_list9 = Instantiate (pl9, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list9 = (GameObject)Instantiate (pl9, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list9.SetActive (false);
 					en_list9.Add (obj_list9);
 				}
 
 				if (pl10 != null) {
-					GameObject obj_list10 = Instantiate (pl10, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list10 = (GameObject)Instantiate (pl10, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list10.SetActive (false);
 					en_list10.Add (obj_list10);
 				}
 				if (pl11 != null) {
-					GameObject obj_list11 = Instantiate (pl11, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list11 = (GameObject)Instantiate (pl11, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list11.SetActive (false);
 					en_list11.Add (obj_list11);
 				}
 
 				if (pl12 != null) {
-					GameObject obj_list12 = Instantiate (pl12, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list12 = (GameObject)Instantiate (pl12, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list12.SetActive (false);
 					en_list12.Add (obj_list12);
 				}
 
 				if (pl13 != null) {
-					GameObject obj_list13 = Instantiate (pl13, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list13 = (GameObject)Instantiate (pl13, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list13.SetActive (false);
 					en_list13.Add (obj_list13);
 				}
 
 				if (pl14 != null) {
-					GameObject obj_list14 = Instantiate (pl14, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject obj_list14 = (GameObject)Instantiate (pl14, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					obj_list14.SetActive (false);
 					en_list14.Add (obj_list14);
 				}
 
 				if (small_tree != null) {
-					GameObject smalltree_list = Instantiate (small_tree, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
+					GameObject smalltree_list = (GameObject)Instantiate (small_tree, new Vector3 (transform.position.x + x, transform.position.y + y, transform.position.z + z), Quaternion.identity);
 					smalltree_list.SetActive (false);
 					en_smalltreelist.Add (smalltree_list);
 				}

@@ -43,15 +43,11 @@ namespace UnityEngine
 
         // ---- Instantiate: copies a GameObject with its children and components; references into the copied
         // tree point at the copies.
-        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, null, null); }
-        public static Object Instantiate(Object original) { return Clone(original, null, null, null); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, position, rotation, null); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Clone(original, position, rotation, null); }
-        public static Object Instantiate(Object original, Transform parent) { return Clone(original, null, null, parent); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Clone(original, null, null, parent); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return Clone(original, position, rotation, parent); }
+        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, null); }
+        public static Object Instantiate(Object original) { return Clone(original, null, null); }
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, position, rotation); }
 
-        static Object Clone(Object original, Vector3? position, Quaternion? rotation, Transform parent)
+        static Object Clone(Object original, Vector3? position, Quaternion? rotation)
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject sourceGo = original as GameObject ?? (original as Component)?.gameObject;
@@ -67,7 +63,6 @@ namespace UnityEngine
             rootCopy.name = sourceGo.name + "(Clone)";
             foreach (Object copy in map.Values)
                 if (copy is Component c) Remap(c, map);
-            if (parent != null) rootCopy.transform.SetParent(parent, false);
             if (position.HasValue) rootCopy.transform.position = position.Value;
             if (rotation.HasValue) rootCopy.transform.rotation = rotation.Value;
             PlayerLoop.Activated(rootCopy);

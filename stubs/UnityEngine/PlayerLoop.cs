@@ -133,6 +133,7 @@ namespace UnityEngine
             }
             Each("LateUpdate");
             Each("OnGUI");
+            GUI.EndFrame();
             EndOfFrame();
             Input.EndFrame();
         }
