@@ -42,4 +42,18 @@ public abstract class GameTest
         go.SetActive(false);
         return go.AddComponent<T>();
     }
+
+    /// <summary>A scene object, optionally tagged and placed under a parent (as the scene's hierarchy has it).</summary>
+    protected static GameObject Obj(string name, Transform parent = null, string tag = "Untagged")
+    {
+        var go = new GameObject(name) { tag = tag };
+        if (parent != null) go.transform.SetParent(parent, false);
+        return go;
+    }
+
+    /// <summary>A scene object with a component; the component's object is active.</summary>
+    protected static T Obj<T>(string name, Transform parent = null, string tag = "Untagged") where T : Component
+    {
+        return Obj(name, parent, tag).AddComponent<T>();
+    }
 }
