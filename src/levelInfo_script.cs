@@ -576,7 +576,7 @@ public class levelInfo_script : MonoBehaviour {
 			}
 			}
 		}
-		if(Application.loadedLevelName == "World1" ||Application.loadedLevelName == "World2")
+		if(Application.loadedLevelName == "World1" ||Application.loadedLevelName == "World2_BKP")
 		{
 			// Inside a world, the panel stops rebuilding itself every frame once confirmed.
 			this.enabled=false;
