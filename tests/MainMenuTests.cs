@@ -98,7 +98,7 @@ public class MainMenuTests : MenuPageTest
         menu.Music();
         menu.fx();
         menu.Settings();
-        PlayerLoop.Run(2f);
+        PlayerLoop.Run(2f, 0.1f);
         Assert.Equal((1, 1), (PlayerPrefs.GetInt("Music_pressed"), PlayerPrefs.GetInt("sfx_pressed")));
         Assert.True(menu.Menubg_sound.mute && menu.Music_mute.activeSelf && menu.fx_mute.activeSelf);
         Assert.True((menu.setting_options.transform.GetChild(0).localPosition - new Vector3(-15, 150, 0)).magnitude < 1f);

@@ -62,7 +62,7 @@ public class StoryTests : GameTest
         PlayerLoop.Step();
         cameraAnim.Play("Story_Over");
         story.Skip();
-        PlayerLoop.Run(5f);
+        PlayerLoop.Run(5f, 0.1f);
 
         Assert.Equal(new[] { "Story", "World1" }, PlayerLoop.LoadedScenes);
         Assert.Equal((0, 1, 1), (PlayerPrefs.GetInt("Tutorial"), PlayerPrefs.GetInt("World"), PlayerPrefs.GetInt("level")));
