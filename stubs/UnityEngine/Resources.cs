@@ -14,7 +14,8 @@ namespace UnityEngine
 
         internal static void Reset() { s_Assets.Clear(); }
 
-        public static Object Load(string path) { return Load(path, typeof(GameObject)); }
+        /// <summary>Any registered asset; a blank placeholder prefab when nothing is registered.</summary>
+        public static Object Load(string path) { return Load(path, s_Assets.TryGetValue(path, out Object found) ? found.GetType() : typeof(GameObject)); }
 
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 
