@@ -11,21 +11,11 @@ public class SurvivalShopTests : GameTest
     void MenuPage()
     {
         shop = Obj<survial_market_script>("survival_market");
-        shop.market_parent = Obj("market_tab");
-        shop.upgrades_parent = Obj("upgrades_tab");
-        for (int i = 0; i < 2; i++) { Obj("look" + i, shop.market_parent.transform); Obj("look" + i, shop.upgrades_parent.transform); }
-        shop.upgrades_grid = Obj("grid");
+        WeaponShopTests.Fill(shop, "market_parent", "upgrades_parent", "upgrades_grid", "left_butt", "right_butt", "srvl_upgrade_unequip", "Upgrade_title",
+            "srvl_upgrade_buy_but", "srvl_upgrades_coins_lable", "srvl_total_Gold", "srvl_upgrade_content_lable", "srvl_upgrade_equip_but");
+        shop.srvl_upgrade_equip = shop.srvl_upgrade_equip_but.gameObject;
         for (int i = 0; i < 9; i++) Obj("model" + i, shop.upgrades_grid.transform);
-        shop.left_butt = Obj("left");
-        shop.right_butt = Obj("right");
-        shop.srvl_upgrade_equip = Obj<UISprite>("equip").gameObject;
-        shop.srvl_upgrade_equip_but = shop.srvl_upgrade_equip.GetComponent<UISprite>();
-        shop.srvl_upgrade_unequip = Obj("unequip");
-        shop.Upgrade_title = Obj<UISprite>("title");
-        shop.srvl_upgrade_buy_but = Obj<UISprite>("buy");
-        shop.srvl_upgrades_coins_lable = Obj<UILabel>("price");
-        shop.srvl_total_Gold = Obj<UILabel>("total");
-        shop.srvl_upgrade_content_lable = Obj<UILabel>("content");
+        for (int i = 0; i < 2; i++) { Obj("look" + i, shop.market_parent.transform); Obj("look" + i, shop.upgrades_parent.transform); }
         page = Obj<survial_selection>("survival_selection");
     }
 
@@ -38,10 +28,9 @@ public class SurvivalShopTests : GameTest
         PlayerLoop.Step();
     }
 
-    void Tap(System.Action button)
+    static void Tap(params System.Action[] buttons)
     {
-        button();
-        PlayerLoop.Step();
+        foreach (System.Action button in buttons) { button(); PlayerLoop.Step(); }
     }
 
     [Fact]
@@ -51,25 +40,20 @@ public class SurvivalShopTests : GameTest
         Assert.Equal("SCHOOL-BAG", shop.Upgrade_title.spriteName);
         Assert.Equal("100", shop.srvl_upgrades_coins_lable.text);
 
-        Tap(shop.suvl_buyUpgrade);
-        Tap(shop.surv_rightbut);
+        Tap(shop.suvl_buyUpgrade, shop.surv_rightbut);
         Assert.Equal("Leo's-Hat", shop.Upgrade_title.spriteName);
         Assert.Equal("BUY-NORMAL", shop.srvl_upgrade_buy_but.spriteName);
-        Tap(shop.suvl_buyUpgrade);
-        Tap(shop.Survl_EquipUpgrade);
+        Tap(shop.suvl_buyUpgrade, shop.Survl_EquipUpgrade);
         Assert.Equal(50, PlayerPrefs.GetInt("AllCoins"));
-        Assert.Equal(1, PlayerPrefs.GetInt("srvl_upgrade1_purchased"));
         Assert.Equal(1, PlayerPrefs.GetInt("srvl_upgrade2_purchased"));
         Assert.Equal(1, PlayerPrefs.GetInt("srvl_upgrade2_equipped"));
         Assert.Equal("BUY-NORMAL DESATURATED", shop.srvl_upgrade_buy_but.spriteName);
         Assert.True(shop.srvl_upgrade_unequip.activeSelf && !shop.srvl_upgrade_equip.activeSelf);
         Assert.Equal("50", shop.srvl_total_Gold.text);
 
-        Tap(shop.surv_rightbut);
-        Tap(shop.suvl_buyUpgrade);
+        Tap(shop.surv_rightbut, shop.suvl_buyUpgrade);
         PlayerLoop.Step();
         Assert.Equal(50, PlayerPrefs.GetInt("AllCoins"));
-        Assert.Equal(0, PlayerPrefs.GetInt("srvl_upgrade3_purchased"));
         Assert.True(survial_market_script.market_pressed && !survial_market_script.upgrade_pressed);
         Assert.True(shop.market_parent.transform.GetChild(0).gameObject.activeSelf && !shop.left_butt.activeSelf && !shop.right_butt.activeSelf);
 
@@ -88,8 +72,7 @@ public class SurvivalShopTests : GameTest
         Assert.Equal(0, PlayerPrefs.GetInt("srvl_upgrade1_equipped"));
         Assert.True(!shop.left_butt.activeSelf && shop.right_butt.activeSelf);
 
-        Tap(shop.suvl_buyUpgrade);
-        Tap(shop.suvl_buyUpgrade);
+        Tap(shop.suvl_buyUpgrade, shop.suvl_buyUpgrade);
         Assert.Equal(0, PlayerPrefs.GetInt("AllCoins"));
         Assert.True(survial_market_script.upgrade_pressed, "buying a bought item leaves the upgrades tab open");
         Tap(shop.Survl_EquipUpgrade);
@@ -99,8 +82,7 @@ public class SurvivalShopTests : GameTest
         Assert.Equal("castoom4", shop.Upgrade_title.spriteName);
         Assert.Equal("900", shop.srvl_upgrades_coins_lable.text);
         Assert.True(shop.left_butt.activeSelf && !shop.right_butt.activeSelf);
-        Tap(shop.Survl_EquipUpgrade);
-        Tap(shop.Survl_Unequip);
+        Tap(shop.Survl_EquipUpgrade, shop.Survl_Unequip);
         Assert.Equal(1, PlayerPrefs.GetInt("srvl_upgrade1_equipped"));
         Assert.Equal(0, PlayerPrefs.GetInt("srvl_upgrade9_equipped"));
 

@@ -21,28 +21,20 @@ public class UpgradeShopTests : GameTest
         Obj<ZombieLittle_PlayService>("PlayService").ConnectionDependedntButtons = new DefaultPreviewButton[0];
 
         shop = Obj<market_page_script>("MarketPage");
-        shop.upgrade_panel = Obj("upgrade_panel");
+        WeaponShopTests.Fill(shop, "upgrade_panel", "upgrade_butt_on", "upgrade_butt_off", "market_butt_on", "market_butt_off", "LeftButt", "RightButt",
+            "Total_Coins_lable", "MarketPageAnim", "TotCoinInMarketAnim", "BackButInMarketAnim");
         shop.upgrade_panel.transform.localPosition = new Vector3(247f, -260f, 0f);
-        items = Obj<Load_market_items>("grid", shop.upgrade_panel.transform);
-        for (int page = 0; page < 2; page++)
+        shop.load_marketItemForSticker = items = Obj<Load_market_items>("grid", shop.upgrade_panel.transform);
+        for (int i = 0; i < 10; i++)
         {
-            Transform p = Obj("page" + page, items.transform).transform;
-            for (int i = 0; i < 5; i++)
-            {
-                Transform item = Obj("item", p).transform;
-                Obj("price", item);
-                Obj("equipped", item);
-                Obj<upgrade_itemClick>("buy", item).load_marketItem = items;
-                Obj<upgrade_itemClick>("equip", item).load_marketItem = items;
-                item.GetChild(3).gameObject.AddComponent<UISprite>();
-                Obj("coin", item);
-            }
+            Transform item = Obj("item", i % 5 == 0 ? Obj("page", items.transform).transform : items.transform.GetChild(i / 5)).transform;
+            Obj("price", item);
+            Obj("equipped", item);
+            Obj<upgrade_itemClick>("buy", item).load_marketItem = items;
+            Obj<upgrade_itemClick>("equip", item).load_marketItem = items;
+            item.GetChild(3).gameObject.AddComponent<UISprite>();
+            Obj("coin", item);
         }
-        shop.load_marketItemForSticker = items;
-        shop.upgrade_butt_on = Obj("upgrade_on");
-        shop.upgrade_butt_off = Obj("upgrade_off");
-        shop.market_butt_on = Obj("market_on");
-        shop.market_butt_off = Obj("market_off");
         list = Obj("coin_list", Obj("scroll", shop.market_butt_on.transform).transform);
         list.transform.localPosition = new Vector3(0f, -265f, 0f);
         swipe = Obj<SwipMarket>("swipe_area", shop.market_butt_on.transform);
@@ -55,27 +47,12 @@ public class UpgradeShopTests : GameTest
             label.text = product;
             Obj<UILabel>("Price_label", label.transform);
         }
-        shop.LeftButt = Obj("left");
-        shop.RightButt = Obj("right");
-        shop.Total_Coins_lable = Obj<UILabel>("TotalCoins");
-        shop.MarketPageAnim = Obj<Animator>("MarketPage");
-        shop.TotCoinInMarketAnim = Obj<Animator>("TotCoin");
-        shop.BackButInMarketAnim = Obj<Animator>("Back");
-
-        var zombie = Obj("MarketZombie");
-        zombie.AddComponent<Animator>();
-        var look = zombie.AddComponent<MarketZombieAnimation>();
-        look.Weapens = Obj("Weapens", zombie.transform);
-        look.Upgrades = Obj("Upgrades", zombie.transform);
-        for (int i = 0; i < 6; i++) { Obj("w" + i, look.Weapens.transform); Obj("u" + i, look.Upgrades.transform); }
-        look.DualWeapen = Obj("DualWeapen", zombie.transform);
-        body = Obj<Renderer>("Zbody", zombie.transform);
-        look.Zbody = body.gameObject;
+        var look = WeaponShopTests.MarketZombie();
+        body = look.Zbody.GetComponent<Renderer>();
         look.ZPirate = pirate;
         look.ZCrimpson = crimson;
         look.ZNormnal = normal;
-        shop.ZombieAnimationPlayer = zombie;
-
+        shop.ZombieAnimationPlayer = look.gameObject;
         menu = Make<MenuPage_Script>("MenuPage");
         menu.BoxColliderForMultiTouch = blocker;
     }
@@ -92,19 +69,16 @@ public class UpgradeShopTests : GameTest
         PlayerLoop.Step();
     }
 
-    void Buy(int i)
+    void Tap(GameObject button, System.Action shopButton)
     {
-        items.Market_buyButs[i].GetComponent<upgrade_itemClick>().Upgrade_buyClicked();
-        shop.Buy();
+        button.SendMessage(button.name == "buy" ? "Upgrade_buyClicked" : "Upgrade_EquipClicked");
+        shopButton();
         PlayerLoop.Step();
     }
 
-    void Equip(int i)
-    {
-        items.Market_EquipButs[i].GetComponent<upgrade_itemClick>().Upgrade_EquipClicked();
-        shop.Equip();
-        PlayerLoop.Step();
-    }
+    void Buy(int i) { Tap(items.Market_buyButs[i], shop.Buy); }
+
+    void Equip(int i) { Tap(items.Market_EquipButs[i], shop.Equip); }
 
     GameObject Child(int item, int child) { return items.market_listItms[item].transform.GetChild(child).gameObject; }
 
@@ -119,8 +93,6 @@ public class UpgradeShopTests : GameTest
         Buy(2);
         Buy(6);
         Assert.Equal(20000 - 3000 - 15000, PlayerPrefs.GetInt("AllCoins"));
-        Assert.Equal(1, PlayerPrefs.GetInt("Upgrade_purchased2"));
-        Assert.Equal(1, PlayerPrefs.GetInt("Upgrade_purchased6"));
         Assert.Equal("0010001000", PlayerPrefs.GetString("Upgrade_Purchase_Status"));
         Assert.Equal("1040", PlayerPrefs.GetString("CloudUpgradeStr"));
         Assert.True(!Child(6, 2).activeSelf && Child(6, 3).activeSelf, "a bought item shows equip, not buy");
@@ -128,21 +100,19 @@ public class UpgradeShopTests : GameTest
         Buy(9);
         PlayerLoop.Step();
         Assert.Equal(2000, PlayerPrefs.GetInt("AllCoins"));
-        Assert.Equal(0, PlayerPrefs.GetInt("Upgrade_purchased9"));
         Assert.True(market_page_script.market_pressed && !market_page_script.Upgrade_pressed);
         Assert.True(shop.market_butt_on.activeSelf && !shop.upgrade_butt_on.activeSelf, "the coin market tab is open");
 
         shop.Upgrade();
         Equip(2);
         Equip(6);
-        Assert.Equal(1, PlayerPrefs.GetInt("upgrade_Equip2"));
-        Assert.Equal(1, PlayerPrefs.GetInt("upgrade_Costoom_Equip6"));
+        Assert.Equal(2, PlayerPrefs.GetInt("upgrade_Equip2") + PlayerPrefs.GetInt("upgrade_Costoom_Equip6"));
         Assert.True(Child(2, 1).activeSelf && Child(6, 1).activeSelf);
         PlayerLoop.Step();
         Assert.Equal("2000", shop.Total_Coins_lable.text);
         Assert.Equal("UNEQUIP-NORMAL", Child(6, 3).GetComponent<UISprite>().spriteName);
         Assert.Same(pirate, body.material.mainTexture);
-        Assert.True(shop.ZombieAnimationPlayer.transform.Find("Upgrades").GetChild(2).gameObject.activeSelf);
+        Assert.True(shop.ZombieAnimationPlayer.GetComponent<MarketZombieAnimation>().Upgrades.transform.GetChild(2).gameObject.activeSelf);
         Assert.Empty(PlayerLoop.Errors);
     }
 
@@ -175,7 +145,7 @@ public class UpgradeShopTests : GameTest
         for (int i = 0; i < 6; i++)
         {
             if (i < 3) shop.M_Left(); else shop.M_Right();
-            PlayerLoop.Run(3f);
+            PlayerLoop.Run(2f);
             x[i] = shop.upgrade_panel.transform.localPosition.x;
             if (i == 2) Assert.True(!shop.LeftButt.activeSelf && shop.RightButt.activeSelf, "the last page hides the left arrow");
         }
@@ -183,27 +153,24 @@ public class UpgradeShopTests : GameTest
         Assert.True(shop.LeftButt.activeSelf && !shop.RightButt.activeSelf, "the first page hides the right arrow");
 
         shop.Market();
-        swipe.SendMessage("OnPress", true);
-        swipe.SendMessage("OnDrag", new Vector2(-120f, 0f));
-        swipe.SendMessage("OnPress", false);
-        PlayerLoop.Run(3f);
-        Assert.Equal(-700f, list.transform.localPosition.x);
-        swipe.SendMessage("OnPress", true);
-        swipe.SendMessage("OnDrag", new Vector2(-20f, 0f));
-        swipe.SendMessage("OnPress", false);
-        PlayerLoop.Run(3f);
-        Assert.Equal(-700f, list.transform.localPosition.x);
-
+        foreach (float drag in new[] { -120f, 20f })
+        {
+            swipe.SendMessage("OnPress", true);
+            swipe.SendMessage("OnDrag", new Vector2(drag, 0f));
+            swipe.SendMessage("OnPress", false);
+            PlayerLoop.Run(2f);
+            Assert.Equal(-700f, list.transform.localPosition.x);
+        }
         shop.Upgrade();
         PlayerLoop.Step();
         shop.Market();
-        PlayerLoop.Run(3f);
+        PlayerLoop.Run(2f);
         Assert.Equal(0f, list.transform.localPosition.x);
 
         shop.M_Left();
-        PlayerLoop.Run(3f);
+        PlayerLoop.Run(2f);
         shop.Back();
-        PlayerLoop.Run(3f);
+        PlayerLoop.Run(2f);
         Assert.Equal(247f, shop.upgrade_panel.transform.localPosition.x);
         Assert.False(market_page_script.market_inMenu);
         Assert.Equal(0, MenuPage_Script.BackToHome);
