@@ -444,10 +444,10 @@ public class Level_Design : MonoBehaviour {
 		totp4_24 = lvl14.total_pl4;
 		
 		//Level 15------------------------------------------------	
-		plx51 = lvl13.pl1;
-		plx52 = lvl13.pl2;
-		plx53 = lvl13.pl3;
-		plx54 = lvl13.pl4;
+		plx51 = lvl15.pl1;
+		plx52 = lvl15.pl2;
+		plx53 = lvl15.pl3;
+		plx54 = lvl15.pl4;
 		
 		tot_en25 = lvl15.total_enemies;
 		
