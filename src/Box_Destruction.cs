@@ -20,9 +20,8 @@ public class Box_Destruction : MonoBehaviour {
 	}
 
 	void OnCollisionEnter(Collision col){
-		// Matches only objects whose name is exactly "bullet"; instantiated clones named "(Clone)"
-		// do not count.
-		if (col.gameObject.name == "bullet") {
+		// Player bullets are pooled clones, so they are known by their "bullet" tag.
+		if (col.gameObject.tag == "bullet") {
 
 			// The first three bullet hits are absorbed and the bullets disabled; the box is
 			// disabled on the fourth hit, when count equals shots.

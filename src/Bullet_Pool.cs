@@ -227,6 +227,18 @@ public class Bullet_Pool : MonoBehaviour {
 		}
 		
 		timerr += Time.deltaTime;
+
+		// The fire button (shoot) or the dual-stick fire stick (start_shoot) fires the first free
+		// pooled bullet from the gun, one every sp_timer seconds.
+		if ((shoot || DemoDualStickShooterCharaCS.start_shoot) && timerr >= sp_timer) {
+			GameObject _bullet = bullet_list1.Find (b => !b.activeInHierarchy);
+			if (_bullet != null) {
+				_bullet.transform.position = gun_cube.position;
+				_bullet.transform.rotation = gun_cube.rotation;
+				_bullet.SetActive (true);
+				timerr = 0f;
+			}
+		}
 		
 		// Muzzle flashes are forced off whenever shooting is not allowed, during the intro camera
 		// sweep, or during the tutorial flash.
