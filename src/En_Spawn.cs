@@ -386,7 +386,8 @@ public class En_Spawn : MonoBehaviour
     dont_go2 = false;
     dont_go = false;
   	stop_time = false;
-    area_coll = GameObject.Find ("Area_Decider").GetComponent<Area_coll>();
+    if (PlayerPrefs.GetInt("World") == 3)
+      area_coll = GameObject.Find ("Area_Decider").GetComponent<Area_coll>();
 	}
 
   public float generation_time;

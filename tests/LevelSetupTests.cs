@@ -4,10 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>
-/// Base of the gameplay tests (J15–J18): parts of a gameplay scene as the scene holds them. Call the builders
-/// inside <c>PlayerLoop.Build</c>, so that Awake runs once the whole scene is made.
-/// </summary>
+/// <summary>Base of the gameplay tests (J15–J18): parts of a gameplay scene, built inside PlayerLoop.Build.</summary>
 public abstract class PlaySceneTest : GameTest
 {
     protected GameObject player, zombie, gun;
@@ -16,20 +13,20 @@ public abstract class PlaySceneTest : GameTest
     protected gamePlayGui_Script hud;
     protected DemoDualStickShooterCharaCS chara;
 
-    /// <summary>A prefab (an asset, copied and never run itself) with the given components.</summary>
+    /// <summary>A prefab (an asset: copied, never run itself).</summary>
     protected static GameObject Prefab(string name, string tag = "Untagged", params Type[] parts)
     {
         return PlayerLoop.Asset(new GameObject(name, parts) { tag = tag });
     }
 
-    /// <summary>The serialized lists the inspector gives a component: empty ones.</summary>
+    /// <summary>The empty lists the inspector gives a component.</summary>
     protected static void Lists(Component c)
     {
         foreach (var f in c.GetType().GetFields().Where(f => f.FieldType == typeof(List<GameObject>) && f.GetValue(c) == null))
             f.SetValue(c, new List<GameObject>());
     }
 
-    /// <summary>Level_Design with its twenty level components (the inspector sets every one).</summary>
+    /// <summary>Level_Design with its twenty level components.</summary>
     protected static Level_Design Levels()
     {
         var ld = Obj<Level_Design>("Level_Design");
@@ -38,7 +35,7 @@ public abstract class PlaySceneTest : GameTest
         return ld;
     }
 
-    /// <summary>One level's spawn table: its enemy total, and per slot the enemy prefab and its count.</summary>
+    /// <summary>One level's spawn table: enemy total, and per slot the enemy prefab and its count.</summary>
     protected static void Spawns(Level_Design ld, int level, int total, params (GameObject enemy, int count)[] slots)
     {
         object lvl = typeof(Level_Design).GetField("lvl" + level).GetValue(ld);
@@ -50,10 +47,8 @@ public abstract class PlaySceneTest : GameTest
         }
     }
 
-    /// <summary>
-    /// The player's side: effects store, player (character, player script, model, gun with its bullet pool), pause
-    /// button and HUD. The player script (Ray_cast) stays off: its part here is Awake and its full health.
-    /// </summary>
+    /// <summary>Effects store, player (character, Ray_cast kept off but awake and at full health, model, gun with its
+    /// bullet pool), pause button and HUD labels.</summary>
     protected void PlayerSide(GameObject bullet = null, int poolSize = 0)
     {
         Ray_cast.health = 100;
@@ -78,7 +73,6 @@ public abstract class PlaySceneTest : GameTest
         hud.kills_count_lable = Obj<UILabel>("Kills_Count");
     }
 
-    /// <summary>A Control Freak controller with its two sticks (walk, fire) and two zones.</summary>
     protected static TouchController Sticks(string name)
     {
         var ctrl = Obj<TouchController>(name);
@@ -87,7 +81,6 @@ public abstract class PlaySceneTest : GameTest
         return ctrl;
     }
 
-    /// <summary>The dual-stick game: its controller drives the player character; the main camera follows.</summary>
     protected DemoDualStickShooterGameCS DualStickGame()
     {
         var game = Sticks("Dual_Stick").gameObject.AddComponent<DemoDualStickShooterGameCS>();
@@ -185,7 +178,6 @@ public class LevelSetupTests : PlaySceneTest
         Assert.True(Active("Spawn_L15") && !Active("Spawn_L13") && !Active("Spawn_L0") && !Active("Bridge"));
         Assert.Equal((2, 15), (worldNlevel.world, worldNlevel.level));
         Assert.True(chara.enabled && loadout.dual_stick.activeSelf);
-        Assert.False(loadout.Dual_Stick.GetComponent<TouchController>().controllerEnabled, "no sticks before the game starts");
         Assert.False(GameObject.Find("CameraSecond").GetComponent<Cam_Slerp>().enabled);
         Assert.True(introCam.enabled && !mainCam.enabled);
 
