@@ -190,8 +190,10 @@ public class ZombieLittle_GameBillingManager : MonoBehaviour {
 		AllCoins	= PlayerPrefs.GetInt("AllCoins");
 		PlayerPrefs.SetInt("AllCoins",AllCoins + NoOfCoinsToAdd);
 
-		gamePlayGui_Script.instance.RewardOnePredict();
-		gamePlayGui_Script.instance.RewardTwoPredict();
+		if (gamePlayGui_Script.instance != null) {
+			gamePlayGui_Script.instance.RewardOnePredict();
+			gamePlayGui_Script.instance.RewardTwoPredict();
+		}
 	}
 
 	////////////////	purchase Callbacks
@@ -280,6 +282,7 @@ public class ZombieLittle_GameBillingManager : MonoBehaviour {
 		string aa = string.Empty;
 
 	    aa = FetchProductDetails(ProductId,0);
+		PlayerPrefs.SetString(ProductId, aa);
 
 	}
 

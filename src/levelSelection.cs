@@ -129,7 +129,7 @@ public class levelSelection : MonoBehaviour {
 	/// </summary>
 	public void DisablePurchaseButs()
 	{
-		if(PlayerPrefs.GetInt("RemoveAds") == 1)
+		if(PlayerPrefs.GetInt("Remove_Ads") == 1)
 		{
 			BuyRemoveadsButinMarket.GetComponent<UIButton>().disabledColor = Color.gray;
 			BuyRemoveadsButinMarket.GetComponent<UIButton>().isEnabled = false;

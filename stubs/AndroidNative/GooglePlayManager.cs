@@ -1,8 +1,9 @@
 // Stand-in for the Android native plug-in: GooglePlayManager, Google Play games achievements, leaderboards and
 // requests. Every call is recorded in Calls. As in the plug-in, a call made while GooglePlayConnection is not
 // connected does nothing more; when connected, the player's achievements and leaderboards change and the result
-// event fires at once, inside the call. The stand-in knows no console ids, so an achievement or board is keyed by
-// the string the game passes (its Id and Name are both that string).
+// event fires at once, inside the call. Achievements are unlocked and revealed by their resource name and reported
+// under their console id (AchievementIds, the app's games-ids resource; a name not listed there is its own id);
+// a board is keyed by the string the game passes (its Id and Name are both that string).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -11,6 +12,9 @@ public class GooglePlayManager : SA_Singleton<GooglePlayManager>
 {
     /// <summary>Each call made, as "method(arguments)", in order.</summary>
     public static List<string> Calls = new List<string>();
+
+    /// <summary>Test hook: the app's games-ids resource, achievement name -> console id.</summary>
+    public static Dictionary<string, string> AchievementIds = new Dictionary<string, string>();
 
     static List<GPAchievement> s_Achievements = new List<GPAchievement>();
     static List<GPLeaderBoard> s_LeaderBoards = new List<GPLeaderBoard>();
@@ -56,9 +60,17 @@ public class GooglePlayManager : SA_Singleton<GooglePlayManager>
         return a;
     }
 
-    static void AchievementUpdated()
+    static GPAchievement Named(string name)
     {
-        if (ActionAchievementUpdated != null) ActionAchievementUpdated(new GP_AchievementResult(true));
+        string id;
+        GPAchievement a = Achievement(AchievementIds.TryGetValue(name, out id) ? id : name);
+        a.Name = name;
+        return a;
+    }
+
+    static void AchievementUpdated(GPAchievement a)
+    {
+        if (ActionAchievementUpdated != null) ActionAchievementUpdated(new GP_AchievementResult(true, a.Id));
     }
 
     public GPAchievement GetAchievement(string achievementId) { return s_Achievements.Find(x => x.Id == achievementId); }
@@ -72,8 +84,9 @@ public class GooglePlayManager : SA_Singleton<GooglePlayManager>
     public void UnlockAchievement(string achievementName)
     {
         if (!Connected("UnlockAchievement(" + achievementName + ")")) return;
-        Achievement(achievementName).State = GPAchievementState.STATE_UNLOCKED;
-        AchievementUpdated();
+        GPAchievement a = Named(achievementName);
+        a.State = GPAchievementState.STATE_UNLOCKED;
+        AchievementUpdated(a);
     }
 
     public void IncrementAchievementById(string achievementId, int numsteps)
@@ -83,15 +96,15 @@ public class GooglePlayManager : SA_Singleton<GooglePlayManager>
         a.Type = GPAchievementType.TYPE_INCREMENTAL;
         a.CurrentSteps += numsteps;
         if (a.State == GPAchievementState.STATE_HIDDEN) a.State = GPAchievementState.STATE_REVEALED;
-        AchievementUpdated();
+        AchievementUpdated(a);
     }
 
     public void RevealAchievement(string achievementName)
     {
         if (!Connected("RevealAchievement(" + achievementName + ")")) return;
-        GPAchievement a = Achievement(achievementName);
+        GPAchievement a = Named(achievementName);
         if (a.State == GPAchievementState.STATE_HIDDEN) a.State = GPAchievementState.STATE_REVEALED;
-        AchievementUpdated();
+        AchievementUpdated(a);
     }
 
     public void ResetAchievement(string achievementId)

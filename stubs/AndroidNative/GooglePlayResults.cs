@@ -8,7 +8,10 @@ public class GooglePlayResult
 
 public class GP_AchievementResult : GooglePlayResult
 {
-    public GP_AchievementResult(bool isSuccess) : base(isSuccess) { }
+    public GP_AchievementResult(bool isSuccess, string achievementId) : base(isSuccess) { this.achievementId = achievementId; }
+
+    /// <summary>The console id of the achievement the call changed.</summary>
+    public string achievementId = string.Empty;
 }
 
 public class GP_LeaderboardResult : GooglePlayResult
