@@ -62,7 +62,7 @@ public class androidads_obnoTec : MonoBehaviour {
 	{
 		 // Revive happens only in world 3, and only after the player pressed the video button on
 		 // the revive page. The flag is cleared so that one video gives one revive.
-		 if (PlayerPrefs.GetInt ("World") == 3 && gamePlayGui_Script.instance.WatchVideoPressedInRevivePage) 
+		 if (PlayerPrefs.GetInt ("World") == 3 && gamePlayGui_Script.instance != null && gamePlayGui_Script.instance.WatchVideoPressedInRevivePage) 
 		{
 			gamePlayGui_Script.instance.watchVideo_dead = true;
 			gamePlayGui_Script.instance.IsWatchVideoRevive=true;

@@ -1,6 +1,9 @@
 // Stand-in for the Heyzap ads SDK: HZIncentivizedAd, the rewarded video. No video is available until the host (a
 // test) calls MakeAvailable; showing it then reports its states to the display listener, ending complete or
-// incomplete as the host chose.
+// incomplete as the host chose. As from the SDK, the video's result comes back on a later frame (the next one here),
+// after Show has returned.
+using UnityEngine;
+
 namespace Heyzap
 {
     public static class HZIncentivizedAd
@@ -35,8 +38,22 @@ namespace Heyzap
             }
             s_Available = false;
             Report("show");
-            Report(s_Completes ? "incentivized_result_complete" : "incentivized_result_incomplete");
-            Report("hide");
+            GameObject player = new GameObject("HZIncentivizedAd");
+            Object.DontDestroyOnLoad(player);
+            player.AddComponent<Playing>().completes = s_Completes;
+        }
+
+        /// <summary>The video on screen: it ends at the next frame.</summary>
+        class Playing : MonoBehaviour
+        {
+            internal bool completes;
+
+            void Update()
+            {
+                Report(completes ? "incentivized_result_complete" : "incentivized_result_incomplete");
+                Report("hide");
+                Destroy(gameObject);
+            }
         }
 
         public static void SetDisplayListener(AdDisplayListener listener) { s_Listener = listener; }
