@@ -677,7 +677,7 @@ public class AchievementsScript : MonoBehaviour {
 			if (!Achievements [37]) {
 
 
-				if (PlayerPrefs.GetInt ("MrOracleKillCount") == 5 && PlayerPrefs.GetInt ("Weapen_Equip0") == 1) {
+				if (PlayerPrefs.GetInt ("MrOracleDieCount") == 5 && PlayerPrefs.GetInt ("Weapen_Equip0") == 1) {
 					SubmitAchivment (37);
 				}
 			} else {

@@ -486,7 +486,9 @@ public class ZombieLittle_PlayService : AndroidNativeExampleBase {
     }
 
     private void OnAchievementUpdated(GP_AchievementResult result) {
-
+        if(result.isSuccess) {
+            GetAchivmentIdIndex(result.achievementId);
+        }
     }
     #endregion
 

@@ -63,7 +63,7 @@ public class AdTests : GameTest
 
     /// <summary>A level's game screen, woken (Awake), with only what the revive and the level end touch: its own
     /// frame updates are off (enabled = false), the buttons' methods still run.</summary>
-    static gamePlayGui_Script GameScreen()
+    internal static gamePlayGui_Script GameScreen()
     {
         Obj("CameraSecond");
         var gui = Make<gamePlayGui_Script>("gamePlayGui");

@@ -6,14 +6,15 @@ using Xunit;
 /// <summary>J10: in-app purchases from the menu's buttons, answered by the billing stand-in.</summary>
 public class PurchaseTests : GameTest
 {
-    /// <summary>Wires a script's unset inspector references to plain scene objects, as the scene does.</summary>
+    /// <summary>Wires a script's unset inspector references to plain scene objects, and its arrays to empty ones, as the scene does.</summary>
     internal static void Fill(MonoBehaviour script)
     {
         foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             Type t = f.FieldType;
             if (f.GetValue(script) != null) continue;
-            if (t == typeof(GameObject)) f.SetValue(script, new GameObject(f.Name));
+            if (t.IsArray) f.SetValue(script, Array.CreateInstance(t.GetElementType(), 0));
+            else if (t == typeof(GameObject)) f.SetValue(script, new GameObject(f.Name));
             else if (t == typeof(Transform)) f.SetValue(script, new GameObject(f.Name).transform);
             else if (typeof(Component).IsAssignableFrom(t) && (t.Namespace == "UnityEngine" || t.Name.StartsWith("UI")))
                 f.SetValue(script, new GameObject(f.Name).AddComponent(t));
