@@ -670,7 +670,7 @@ public class gamePlayGui_Script : MonoBehaviour
 
         //----------------------------------------------------Enemy Intro Animation and Start Countdown.
 
-        if (Input.GetButton("Fire1") && onetime_coundown && enemy_info_timer > 70 && PlayerPrefs.GetInt("enemy_intro") == 1 || (DeviceBackPressed && onetime_coundown))
+        if (Input.GetButton("Fire1") && onetime_coundown && enemy_info_timer > 70 && PlayerPrefs.GetInt("enemy_intro") == 1 || (DeviceBackPressed && onetime_coundown && enemy_intro == 1))
         {
             Secondary_Go321 = true;
             onetime_coundown = false;
