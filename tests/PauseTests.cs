@@ -67,6 +67,10 @@ public abstract class ModeSceneTest : GameTest
             Obj<UILabel>("GoldText");
             Obj<Particles_PlaceHolder>("Particle_PlaceHolder1");
             Obj<AchievementsScript>("Achievements");
+            Obj<static_Constants>("static_Constants");
+            Obj<ZombieLittle_PlayService>("PlayService").ConnectionDependedntButtons = new DefaultPreviewButton[0];
+            foreach (GameObject hidden in new[] { gui.Daily_Bonus_new, gui.oops_panel, gui.weldone_page, gui.TimeUp_Panel, gui.GameOver_page, gui.Save_Me_Pages, gui.BuyDurectPopObj })
+                hidden.SetActive(false);
             extra?.Invoke();
         });
         PlayerLoop.LoadScene(scene);
