@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -15,12 +16,17 @@ public abstract class ModeSceneTest : GameTest
     protected PauseScr pauseButton;
     protected Animator winCam;
 
-    /// <summary>Gives a script's unset inspector fields (panels, labels, sounds, animators, cameras) objects of their own.</summary>
+    /// <summary>
+    /// Gives a script's unset inspector fields (panels, labels, sounds, animators, cameras) objects of their own, and its
+    /// lists and arrays the empty ones a scene's serialized script has.
+    /// </summary>
     protected static T Fill<T>(T script) where T : Component
     {
         foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             Type t = f.FieldType;
+            if (f.GetValue(script) == null && (t.IsArray || t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
+                f.SetValue(script, t.IsArray ? Array.CreateInstance(t.GetElementType(), 0) : Activator.CreateInstance(t));
             bool widget = typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && (t.Assembly == typeof(GameObject).Assembly || t.Name.StartsWith("UI"));
             if (f.GetValue(script) is UnityEngine.Object o && o != null || t != typeof(GameObject) && !widget) continue;
             GameObject go = Obj(f.Name, script.transform);
@@ -49,6 +55,7 @@ public abstract class ModeSceneTest : GameTest
             Add<UITexture>(gui.oops_Expression, gui.dullEffectBg, gui.dullBgForMarketPage, gui.Royel_Soldier);
             gui.GiveUp.AddComponent<UISprite>();
             gui.Daily_Bonus_new.AddComponent<UIPanel>();
+            gui.BuyDurectPopObj = Fill(Obj<Buy_CoinExternalScript>("Buy_Coins")).BuyDurectPopObj;
             player = Fill(Obj<Ray_cast>("Player", null, "Player"));
             clock = Fill(Obj<Timer_Player>("Timer"));
             clock.Game_Timer.AddComponent<UILabel>();
@@ -68,7 +75,7 @@ public abstract class ModeSceneTest : GameTest
             Obj<Particles_PlaceHolder>("Particle_PlaceHolder1");
             Obj<AchievementsScript>("Achievements");
             Obj<static_Constants>("static_Constants");
-            Obj<ZombieLittle_PlayService>("PlayService").ConnectionDependedntButtons = new DefaultPreviewButton[0];
+            Fill(Obj<ZombieLittle_PlayService>("PlayService"));
             foreach (GameObject hidden in new[] { gui.Daily_Bonus_new, gui.oops_panel, gui.weldone_page, gui.TimeUp_Panel, gui.GameOver_page, gui.Save_Me_Pages, gui.BuyDurectPopObj })
                 hidden.SetActive(false);
             extra?.Invoke();
