@@ -47,7 +47,7 @@ public abstract class ModeSceneTest : GameTest
         PlayerPrefs.SetInt("World", world);
         PlayerPrefs.SetInt("level", level);
         PlayerPrefs.SetInt("Tutorial", 1);
-        string scene = world == 3 ? "World3" : world == 2 ? "World2_BKP" : world == 4 ? "World3_Levels" : "World1";
+        string scene = world == 3 ? "World3" : world == 2 ? "World2_BKP" : "World1";
         PlayerLoop.RegisterScene(scene, () =>
         {
             gui = Fill(Obj<gamePlayGui_Script>("GameplayGUI_Script"));
@@ -195,6 +195,23 @@ public class PauseTests : ModeSceneTest
         gui.YesExitLevel();
         PlayerLoop.Run(4f);
         Assert.Equal("MenuPage", PlayerLoop.CurrentScene);
+    }
+
+    [Fact]
+    public void BackKeyDuringAnEnemyIntroSkipsItToTheCountdown()
+    {
+        PlayerPrefs.SetInt("enemy_intro", 1);
+        LoadLevel(1, 5);
+        PlayerLoop.Run(1f);
+        Assert.True(gui.EnemyIntroObj.activeSelf);
+        Assert.False(Timer_Player.st_game);
+
+        PressBack();
+        PlayerLoop.Step();
+        Assert.False(gui.EnemyIntroObj.activeSelf);
+        Assert.Equal(0, PlayerPrefs.GetInt("enemy_intro"));
+        RunCountdown();
+        Assert.False(gui.ExitLevelPage.activeSelf);
     }
 
     [Fact]

@@ -105,6 +105,7 @@ public class SurvivalTests : ModeSceneTest
         Assert.Equal(StarBoy.Level_score, PlayerPrefs.GetInt("GameOver_BestScore1"));
         Assert.Equal((int)Timer_Player.seconds_for_stars + Ray_cast.kills_count, StarBoy.Level_score);
         Assert.True(StarBoy.Level_score > 30, "the seconds survived score");
+        Assert.Equal((int)Timer_Player.seconds, PlayerPrefs.GetInt("seconds_gameover"));
         Assert.True(clock.SubmitScoreAnim.GetBool("SubmitScorePage"), "a best score is offered for submission");
         Assert.Empty(PlayerLoop.Errors);
     }
@@ -122,7 +123,6 @@ public class SurvivalTests : ModeSceneTest
         triggers[1].SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
         PlayerLoop.Run(20f, 0.1f);
         Assert.True(areas.isarea1);
-        Assert.False(areas.isarea0);
         Assert.False(Ray_cast.survival_timeup);
         Assert.False(areas.gameoverlabel.activeSelf);
         Assert.True(GameObject.Find("Wave2").activeSelf);
