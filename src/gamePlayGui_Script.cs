@@ -3206,7 +3206,7 @@ public class gamePlayGui_Script : MonoBehaviour
         En_Spawn.stop_time = false;
         ExitLevelPressed = false;
         DeviceBackPressed = false;
-        if (PlayerPrefs.GetInt("weapen_purchased3") == 1 && !active_check.laser_over && PlayerPrefs.GetInt("World") != 3 && PlayerPrefs.GetInt("level") != 10 && PlayerPrefs.GetInt("level") != 20 && PlayerPrefs.GetInt("level") != 30)
+        if (PlayerPrefs.GetInt("weapen_purchased3") == 1 && !active_check.laser_used && PlayerPrefs.GetInt("World") != 3 && PlayerPrefs.GetInt("level") != 10 && PlayerPrefs.GetInt("level") != 20 && PlayerPrefs.GetInt("level") != 30)
             LaserButt.SetActive(true);
         BoxColliderForMultiTouch.GetComponent<BoxCollider>().enabled = true;
         Secondary_Go321 = false;
