@@ -54,6 +54,7 @@ internal static class ModeScene
             gui.GiveUp.AddComponent<UISprite>();
             more?.Invoke(gui);
         });
+        Ray_cast.health = 100f;   // as Ray_cast.Start sets it
         return gui;
     }
 }
