@@ -39,6 +39,7 @@ public class Player_Intro : MonoBehaviour {
 			timer += Time.deltaTime;
 		} else {
 			start_camLerp = true;
+			Player_Introduction.intro_start = true;
 		}
 			
 		// Distance can never be below 0, so this needs the camera to sit exactly on the target
