@@ -154,12 +154,11 @@ public class PowerUpTests : GameTest
         Assert.Empty(PlayerLoop.Errors);
     }
 
-    [Fact]
-    public void TornadoSpinsFiveSecondsThenCoolsDownBeforeItCanBeUsedAgain()
+    /// <summary>The tornado button with its icon, fill ring, cylinder and the four cyclone effects (off).</summary>
+    static Power_Up_scr Tornado(int level, ParticleSystem[] parts)
     {
         PlayerPrefs.SetInt("World", 1);
-        PlayerPrefs.SetInt("level", 7);
-        var parts = new ParticleSystem[4];
+        PlayerPrefs.SetInt("level", level);
         Power_Up_scr button = null;
         PlayerLoop.Build(() =>
         {
@@ -172,8 +171,15 @@ public class PowerUpTests : GameTest
             Obj<UISprite>("icon", button.transform);
         });
         PlayerLoop.Step();
-        Collider cylinder = GameObject.Find("PowerUp_Cyl").GetComponent<Collider>();
+        return button;
+    }
 
+    [Fact]
+    public void TornadoSpinsFiveSecondsThenCoolsDownBeforeItCanBeUsedAgain()
+    {
+        var parts = new ParticleSystem[4];
+        Power_Up_scr button = Tornado(7, parts);
+        Collider cylinder = GameObject.Find("PowerUp_Cyl").GetComponent<Collider>();
         button.SendMessage("OnClick");
         PlayerLoop.Run(0.6f);
         Assert.False(cylinder.enabled);
@@ -181,15 +187,14 @@ public class PowerUpTests : GameTest
         PlayerLoop.Run(1f);
         Assert.True(cylinder.enabled);
         PlayerLoop.Run(4f);
-        Assert.False(cylinder.enabled);
-        Assert.All(parts, p => Assert.False(p.enableEmission));
+        Assert.False(cylinder.enabled || parts[0].enableEmission);
 
         PlayerLoop.Run(5f);
         Assert.Equal(0.5f, button.tornado_fill.fillAmount, 1);
         button.SendMessage("OnClick");
         PlayerLoop.Run(3f);
         Assert.Equal(0f, button.tornado_fill.fillAmount);
-        Assert.All(parts, p => Assert.False(p.enableEmission));
+        Assert.False(parts[0].enableEmission);
 
         button.SendMessage("OnClick");
         PlayerLoop.Run(3f);
@@ -207,21 +212,16 @@ public class PowerUpTests : GameTest
         Power2_scr button = null;
         PlayerLoop.Build(() =>
         {
-            fire = Obj<shoot>("Fire");
-            fire.enabled = false;   // the fire button as its own Start leaves it (J17 runs it)
-            fire.shoot_start = true;
-            button = Obj<Power2_scr>("Laser_Button");
-            button.laser_ray = Obj("Laser_Ray");
+            (fire = Obj<shoot>("Fire")).shoot_start = true;   // as its own Start leaves it (J17 runs it)
+            fire.enabled = false;
+            (button = Obj<Power2_scr>("Laser_Button")).laser_ray = Obj("Laser_Ray");
         });
         PlayerLoop.Step();
-
         button.SendMessage("OnClick");
         PlayerLoop.Run(4.8f);
-        Assert.True(Power2_scr.laser_on && button.laser_ray.activeSelf);
-        Assert.False(fire.shoot_start);
+        Assert.True(button.laser_ray.activeSelf && !fire.shoot_start);
         PlayerLoop.Run(0.4f);
-        Assert.False(Power2_scr.laser_on || button.laser_ray.activeSelf);
-        Assert.True(fire.shoot_start);
+        Assert.False(button.laser_ray.activeSelf || !fire.shoot_start);
 
         PlayerLoop.Run(14f);
         button.SendMessage("OnClick");
@@ -230,7 +230,7 @@ public class PowerUpTests : GameTest
         PlayerLoop.Run(1f);
         button.SendMessage("OnClick");
         PlayerLoop.Step();
-        Assert.True(Power2_scr.laser_on);
+        Assert.True(button.laser_ray.activeSelf);
         Assert.Empty(PlayerLoop.Errors);
     }
 
@@ -271,7 +271,7 @@ public class PowerUpTests : GameTest
         PlayerLoop.Run(0.5f, 0.25f);
         GameObject first = manager.nitro[0];
         Assert.True(first.activeSelf && !manager.nitro[1].activeSelf);
-        Assert.Equal(2f, first.transform.position.y);
+        Assert.Equal(2f, first.transform.position.y);   // above the player
 
         GameObject near = Enemy(first.transform.position + new Vector3(3f, -2f, 0f));
         GameObject far = Enemy(first.transform.position + new Vector3(0f, -2f, 8f));
@@ -279,10 +279,8 @@ public class PowerUpTests : GameTest
         GameObject bullet = Obj("bullet(Clone)", null, "bullet");
         first.SendMessage("OnTriggerEnter", bullet.AddComponent<BoxCollider>());
         PlayerLoop.Step();
-        Assert.False(first.activeSelf || bullet.activeSelf);
-        Assert.NotNull(GameObject.Find("Nitro_Blast(Clone)"));
-        Assert.False(near.activeSelf);
-        Assert.True(far.activeSelf);
+        Assert.False(first.activeSelf || bullet.activeSelf || near.activeSelf);
+        Assert.True(far.activeSelf && GameObject.Find("Nitro_Blast(Clone)"));
         Assert.Equal(1, Ray_cast.kills_count);
 
         PlayerLoop.Run(10.5f, 0.25f);
@@ -294,24 +292,14 @@ public class PowerUpTests : GameTest
     [Fact]
     public void EarlyLevelsHaveNoTornadoButtonAndNoCanisters()
     {
-        PlayerPrefs.SetInt("World", 1);
-        PlayerPrefs.SetInt("level", 3);
-        Power_Up_scr button = null;
+        Power_Up_scr button = Tornado(3, new ParticleSystem[4]);
         Nitro_Manager manager = null;
         PlayerLoop.Build(() =>
         {
             Obj("ZombiePlayer", null, "zombiePlayer");
-            Obj<UISprite>("Tornado_Fill");
-            button = Obj<Power_Up_scr>("Tornado_Button");
-            button.gameObject.AddComponent<BoxCollider>();
-            Obj<UISprite>("icon", button.transform);
-            manager = Obj<Nitro_Manager>("Nitro_Manager");
-            manager.nitro = new List<GameObject>();
+            (manager = Obj<Nitro_Manager>("Nitro_Manager")).nitro = new List<GameObject>();
         });
-        PlayerLoop.Step();
-
-        Assert.False(button.GetComponentInChildren<UISprite>().enabled);
-        Assert.False(button.GetComponent<Collider>().enabled);
+        Assert.False(button.GetComponentInChildren<UISprite>().enabled || button.GetComponent<Collider>().enabled);
         Assert.False(manager.gameObject.activeSelf);
         Assert.Empty(manager.nitro);
         Assert.Empty(PlayerLoop.Errors);

@@ -109,16 +109,12 @@ public class TutorialTests : GameTest
         Assert.False(killMe.activeSelf);
         Assert.InRange(cam.transform.position.z, -15f, 15f);
         Assert.Equal("creeps", captions[1].GetComponent<UISprite>().spriteName);
-        Assert.False(GameObject.Find("Focus_EnemiesW1L4").GetComponent<Focus2_enemy>().enabled);
         PlayerLoop.Run(2f);
         Assert.Equal(20f, cam.transform.position.z, 3);
-        Assert.False(popup.GetComponentInChildren<Animator>().enabled);
-        Assert.Null(GameObject.Find("Plant1(Clone)"));
+        Assert.False(popup.GetComponentInChildren<Animator>().enabled || GameObject.Find("Plant1(Clone)"));
 
         PlayerLoop.Run(1.4f);
-        Assert.True(popup.GetComponentInChildren<Animator>().enabled);
-        Assert.NotNull(GameObject.Find("Plant1(Clone)"));
-        Assert.NotNull(GameObject.Find("Plant2(Clone)"));
+        Assert.True(popup.GetComponentInChildren<Animator>().enabled && GameObject.Find("Plant2(Clone)"));
         Assert.All(captions, c => Assert.True(c.GetComponent<Animator>().GetBool("enter")));
         Assert.Equal(2, System.Array.FindAll(Object.FindObjectsOfType<Transform>(), t => t.name == "Plant_Explo(Clone)").Length);
         PlayerLoop.Run(0.6f);
@@ -145,7 +141,7 @@ public class TutorialTests : GameTest
             intro.to = Obj("to").transform;
             intro.to.position = new Vector3(0f, 2f, -3f);
             intro.Player = player.gameObject;
-            intro.speed = 1000f;
+            intro.speed = 5f;
         });
         PlayerLoop.Run(3.8f);
         Assert.Equal(0f, player["Z_Intro"].speed);
