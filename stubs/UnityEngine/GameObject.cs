@@ -75,6 +75,7 @@ namespace UnityEngine
         public Component AddComponent(Type type)
         {
             Component c = (Component)Activator.CreateInstance(type, true);
+            if (c is MonoBehaviour) Deserialize(c);
             c.ResetEngineState(this);
             m_Components.Add(c);
             foreach (RequireComponent req in type.GetCustomAttributes<RequireComponent>(true))
@@ -86,6 +87,24 @@ namespace UnityEngine
                 if (activeInHierarchy) PlayerLoop.Wake(mb);
             }
             return c;
+        }
+
+        /// <summary>
+        /// As Unity's deserialization leaves a new script: its serialized arrays and lists empty rather than null, and its
+        /// fields of [Serializable] classes holding an instance.
+        /// </summary>
+        static void Deserialize(Component script)
+        {
+            for (Type t = script.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    Type ft = f.FieldType;
+                    if (f.GetValue(script) != null || f.IsInitOnly || f.IsNotSerialized || !f.IsPublic && !f.IsDefined(typeof(SerializeField))) continue;
+                    if (ft.IsArray) f.SetValue(script, Array.CreateInstance(ft.GetElementType(), 0));
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(script, Activator.CreateInstance(ft));
+                    else if (ft.IsClass && !ft.IsGenericType && ft.IsSerializable && !typeof(Object).IsAssignableFrom(ft) && ft.GetConstructor(Type.EmptyTypes) != null && ft != typeof(string))
+                        f.SetValue(script, Activator.CreateInstance(ft));
+                }
         }
 
         public T GetComponent<T>() { Component c = GetComponent(typeof(T)); return c == null ? default(T) : (T)(object)c; }
