@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Application, SceneManager and Scene; scenes load at the end of the frame through
+// Stand-in for the Unity engine: Application; scenes load at the end of the frame through
 // the builders the host registered with PlayerLoop.
 using System.Collections.Generic;
 
@@ -39,17 +39,6 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public string name { get; internal set; }
-        public int buildIndex { get; internal set; }
-    }
-
-    public static class SceneManager
-    {
-        public static Scene GetActiveScene() { return new Scene { name = PlayerLoop.CurrentScene, buildIndex = PlayerLoop.CurrentSceneIndex }; }
-        public static void LoadScene(string sceneName) { PlayerLoop.RequestLoad(sceneName); }
-        public static void LoadScene(int sceneBuildIndex) { PlayerLoop.RequestLoad(PlayerLoop.SceneName(sceneBuildIndex)); }
-        public static AsyncOperation LoadSceneAsync(string sceneName) { return PlayerLoop.RequestLoad(sceneName); }
-    }
+    /// <summary>Scripts name this namespace in their using lines and call nothing in it.</summary>
+    static class Namespace { }
 }

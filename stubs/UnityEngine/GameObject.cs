@@ -67,8 +67,6 @@ namespace UnityEngine
             }
         }
 
-        public bool CompareTag(string t) { return tag == t; }
-
         // ---- components
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
@@ -220,11 +218,6 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour mb in Collect<MonoBehaviour>(this, true, false, false))
                 PlayerLoop.Call(mb, methodName, value, true);
-        }
-
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            for (Transform t = m_Transform; t != null; t = t.parent) t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
         }
     }
 }

@@ -49,7 +49,6 @@ namespace UnityEngine
         public void StopAllCoroutines() { foreach (Coroutine co in m_Coroutines.ToArray()) co.Stop(); }
 
         public void Invoke(string methodName, float time) { m_Invokes.Add(new PlayerLoop.Invocation(methodName, Time.time + time, -1f)); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { m_Invokes.Add(new PlayerLoop.Invocation(methodName, Time.time + time, repeatRate)); }
         public void CancelInvoke() { m_Invokes.Clear(); }
         public void CancelInvoke(string methodName) { m_Invokes.RemoveAll(i => i.method == methodName); }
         public bool IsInvoking() { return m_Invokes.Count > 0; }
@@ -136,7 +135,6 @@ namespace UnityEngine
     {
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }
-        public bool allowSceneActivation = true;
         public int priority;
     }
 }

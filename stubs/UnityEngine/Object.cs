@@ -16,8 +16,6 @@ namespace UnityEngine
 
         public virtual string name { get { return m_Name; } set { m_Name = value; } }
 
-        public int GetInstanceID() { return m_Id; }
-
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed; }
 
         public static implicit operator bool(Object o) { return !IsNull(o); }
@@ -43,7 +41,6 @@ namespace UnityEngine
 
         // ---- Instantiate: copies a GameObject with its children and components; references into the copied
         // tree point at the copies.
-        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, null); }
         public static Object Instantiate(Object original) { return Clone(original, null, null); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, position, rotation); }
 

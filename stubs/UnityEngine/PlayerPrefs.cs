@@ -44,7 +44,6 @@ namespace UnityEngine
         public static void SetString(string key, string value) { s_Values[key] = value ?? ""; }
 
         public static bool HasKey(string key) { return s_Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { s_Values.Remove(key); }
         public static void DeleteAll() { s_Values.Clear(); }
 
         /// <summary>Every key and value, sorted by key (the host prints the save data it ends with).</summary>

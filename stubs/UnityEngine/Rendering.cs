@@ -21,7 +21,6 @@ namespace UnityEngine
         }
 
         public void SetPixel(int x, int y, Color color) { m_Pixels[y * width + x] = color; }
-        public Color GetPixel(int x, int y) { return m_Pixels[y * width + x]; }
         public void Apply() { }
     }
 
@@ -43,7 +42,6 @@ namespace UnityEngine
     {
         readonly Vector3[] m_Positions = new Vector3[2];
         public void SetPosition(int index, Vector3 position) { m_Positions[index] = position; }
-        public Vector3 GetPosition(int index) { return m_Positions[index]; }
     }
 
     public class Light : Behaviour { }
@@ -53,10 +51,7 @@ namespace UnityEngine
         public bool enableEmission = true;
     }
 
-    public class ParticleEmitter : Component
-    {
-        public bool emit = true;
-    }
+    public class ParticleEmitter : Component { }
 
     public class GUIText : Behaviour
     {

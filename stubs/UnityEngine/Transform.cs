@@ -49,7 +49,6 @@ namespace UnityEngine
             return new Vector3(s.x == 0 ? 0 : local.x / s.x, s.y == 0 ? 0 : local.y / s.y, s.z == 0 ? 0 : local.z / s.z);
         }
 
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
         // ---- hierarchy
         public Transform parent { get { return m_Parent; } set { SetParent(value, true); } }
@@ -82,8 +81,6 @@ namespace UnityEngine
         public Transform root { get { Transform t = this; while (t.m_Parent != null) t = t.m_Parent; return t; } }
         public int childCount { get { return m_Children.Count; } }
         public Transform GetChild(int index) { return m_Children[index]; }
-        public int GetSiblingIndex() { return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this); }
-        public bool IsChildOf(Transform other) { for (Transform t = this; t != null; t = t.m_Parent) if (t == other) return true; return false; }
         public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
 
         /// <summary>A child by name, or by a path of names ("a/b"); inactive children are found too.</summary>
