@@ -188,7 +188,7 @@ public class Enemy_AI : MonoBehaviour {
 				init_speed = en_Powers.corn_Speed;
 				break;
 			case "cj(Clone)":
-				if (Ray_cast.levell != 12 || Ray_cast.levell != 16) {
+				if (Ray_cast.levell != 12 && Ray_cast.levell != 16) {
 					init_speed = en_Powers.CJ_Speed;
 				} else {
 					if (Ray_cast.levell == 12) {
@@ -203,7 +203,7 @@ public class Enemy_AI : MonoBehaviour {
 					init_speed = en_Powers.DL_Speed;
 				break;
 			case "Gobinater(Clone)":
-				if (Ray_cast.levell != 15 || Ray_cast.levell != 16 ) {
+				if (Ray_cast.levell != 15 && Ray_cast.levell != 16 ) {
 					init_speed = en_Powers.Gobi_Speed;
 				} else {
 					if (Ray_cast.levell == 15) {
@@ -226,7 +226,7 @@ public class Enemy_AI : MonoBehaviour {
 				}
 					// This check runs after the level 15 branch and overwrites its result whenever
 					// the condition holds.
-					if (Ray_cast.levell != 18 || Ray_cast.levell != 19) {
+					if (Ray_cast.levell != 18 && Ray_cast.levell != 19) {
 						init_speed = en_Powers.onion_speed + 1;
 					}
 				break;
@@ -260,7 +260,7 @@ public class Enemy_AI : MonoBehaviour {
 					init_speed = en_Powers.corn_Speed;
 					break;
 				case "cj(Clone)":
-					if (Ray_cast.levell != 12 || Ray_cast.levell != 16) {
+					if (Ray_cast.levell != 12 && Ray_cast.levell != 16) {
 						init_speed = en_Powers.CJ_Speed;
 					} else {
 						if (Ray_cast.levell == 12) {
@@ -283,7 +283,7 @@ public class Enemy_AI : MonoBehaviour {
 					}
 					break;
 				case "Gobinater(Clone)":
-					if (Ray_cast.levell != 15 || Ray_cast.levell != 16) {
+					if (Ray_cast.levell != 15 && Ray_cast.levell != 16) {
 						init_speed = en_Powers.Gobi_Speed;
 					} else {
 						if (Ray_cast.levell == 15) {
@@ -311,7 +311,7 @@ public class Enemy_AI : MonoBehaviour {
 					} else {
 						init_speed = en_Powers.onion_speed + 0.5f;
 					}
-						if (Ray_cast.levell != 18 || Ray_cast.levell != 19) {
+						if (Ray_cast.levell != 18 && Ray_cast.levell != 19) {
 							init_speed = en_Powers.onion_speed + 1;
 						}
 					break;

@@ -4,8 +4,8 @@ using UnityEngine;
 /// Carried by every enemy. While enabled it keeps the NavMeshAgent heading for the enemy's target:
 /// the player, or the robot on the escort levels 18 and 19 outside survival. Setting die (by
 /// Enemy_HealthCount once the death animation has run, or by a Nitro_Cyl blast) takes the enemy off
-/// the field: outside survival it is counted as a kill for the level, then the enemy is
-/// deactivated, which frees it for its pool.
+/// the field: it drops its loot, outside survival it is counted as a kill for the level, then the
+/// enemy is deactivated, which frees it for its pool.
 /// </summary>
 public class Follow : MonoBehaviour {
 
@@ -75,6 +75,19 @@ public class Follow : MonoBehaviour {
 
 	void Die () {
 		die = false;
+
+		// A kill (not a pumpkin's own burst) plays the HUD's kill animation and drops loot from
+		// the pool: a coin, or a money bag for the big mushroom.
+		if (!pump_die) {
+			Kill_Manager.kill_Anim = true;
+			if (Bag_Coin_Pool.instance != null) {
+				if (gameObject.name == "(B)Mushroom(Clone)" || gameObject.name == "(B)Mushroom") {
+					Bag_Coin_Pool.instance.bag_spawn (transform.position);
+				} else {
+					Bag_Coin_Pool.instance.coin_spawn (transform.position);
+				}
+			}
+		}
 
 		// Survival counts its kills in Enemy_HealthCount, and a pumpkin that burst on its own
 		// (Pumpkin_AI.death) is not a kill.

@@ -99,8 +99,8 @@ public class enemy_attack : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("World") != 3 && PlayerPrefs.GetInt("level") >= 11)
 		{
-			// Only hlth_red is raised here; Attack subtracts health_red, so this bonus does not
-			// change contact damage.
+			// The level bonus is kept in hlth_red, which OnEnable does not reset, so pooled
+			// enemies keep it; Attack adds it to health_red.
 			hlth_red += 2f;
 		}
 		melee_attack = false;
@@ -160,7 +160,7 @@ public class enemy_attack : MonoBehaviour
 				if (Ray_cast.levell != 18 && Ray_cast.levell != 19)
 				{
 					blood_sp = true;
-					Ray_cast.health -= health_red;
+					Ray_cast.health -= health_red + hlth_red;
 					if (!bl_spl.blood_sp)
 					{
 						bl_spl.blood_sp = true;
