@@ -20,7 +20,7 @@ public class labelUpdate : MonoBehaviour {
 	}
 
 
-	void OnUpdate () {
+	void Update () {
 
 		kill_text.GetComponent<GUIText> ().text = "" + ray_scr.kills;
 		health_text.GetComponent<GUIText> ().text = "" + Ray_cast.health;

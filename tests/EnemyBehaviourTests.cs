@@ -5,9 +5,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// A story level's gameplay scene as J19-J22 need it: the player with Ray_cast, the HUD (gamePlayGui_Script,
-/// Timer_Player, stars), the effect store, the enemy stats and the objects the scripts find by name or tag.
-/// The spawner (J18's) is there but disabled: the tests spawn enemies from their prefab and set the level quota.
+/// A level's gameplay scene for J19-J22: player, HUD, clock, stars, effects, enemy stats, loot and bullet pools, and
+/// what the scripts find by name or tag. The spawner (J18) is disabled: tests spawn enemies and set the quota.
 /// </summary>
 public abstract class FightScene : GameTest
 {
@@ -33,7 +32,6 @@ public abstract class FightScene : GameTest
     {
         Effects = Wire(Obj<Particles_PlaceHolder>("Particle_PlaceHolder1"), true);
         Effects.shot_part = Wire(new Shot_Particle(), true);
-        Effects.death_part = Wire(new Death_Particle(), true);
         Powers = Obj<Enemy_Powers>("Enemy_Powers");
         Powers.onion_speed = Powers.CJ_Speed = Powers.DL_Speed = Powers.Gobi_Speed = Powers.smush_speed = Powers.pumpkin_speed = 2f;
         Powers.onion_Damage = Powers.smush_Damage = 3f;
@@ -42,13 +40,11 @@ public abstract class FightScene : GameTest
         var player = Obj("Player", null, "Player");
         player.AddComponent<BoxCollider>();
         Obj<Animator>("ZombiePlayer", player.transform, "zombiePlayer");
-        Obj("gun", player.transform, "gun");
         Ray = Wire(player.AddComponent<Ray_cast>());
         Obj("Main Camera", null, "MainCamera").AddComponent<Camera>();
         Obj<Camera>("CameraSecond");
         Obj<Animator>("Anim_Cam");
         Obj("Cam_LookAT");
-        Obj("DieCamPos");
         Obj("EnRay_Cube", null, "en_ray");
         Obj<Enemy_spwn_point>("EnemySpawn").pl_num = quota;
         Spawn_Enemy.Total_en_count = quota;
@@ -67,7 +63,9 @@ public abstract class FightScene : GameTest
         loot.coin_pool_count = loot.Bag_pool_count = 3;
         loot.coin.tag = "Coin";
         loot.coin.name = "Coin";
+        loot.coin.AddComponent<BoxCollider>();
         loot.bag.name = "Money_Bag";
+        Obj<BoxCollider>("pot", loot.bag.transform, "pot");
         Obj<Kill_Manager>("Kill_Count").gameObject.AddComponent<Animator>();
         Wire(Obj<Enemy_Pool>("EnemyPool"));
         Obj<BoxCollider>("ColliderEnabledForMultiTouch");
@@ -81,13 +79,13 @@ public abstract class FightScene : GameTest
         var timer = Wire(Obj<Timer_Player>("Timer"));
         timer.Game_Timer.AddComponent<UILabel>();
         Gui = Wire(Obj<gamePlayGui_Script>("GameplayGUI_Script"));
-        foreach (GameObject label in new[] { Gui.Secondary_Go, Gui.level_coins, Gui.gameOver_coins, Gui.GameOver_kills, Gui.GameOver_Score })
-            label.AddComponent<UILabel>();
-        foreach (GameObject texture in new[] { Gui.oops_Expression, Gui.dullEffectBg, Gui.dullBgForMarketPage })
-            texture.AddComponent<UITexture>();
-        Gui.GiveUp.AddComponent<UISprite>();
-        Gui.Daily_Bonus_new.AddComponent<UIPanel>();
+        Gui.Secondary_Go.AddComponent<UILabel>();
+        Gui.level_coins.AddComponent<UILabel>();
+        Gui.oops_Expression.AddComponent<UITexture>();
+        Gui.dullEffectBg.AddComponent<UITexture>();
         Gui.pause_butt.AddComponent<BoxCollider>();
+        foreach (GameObject panel in new[] { Gui.weldone_page, Gui.oops_panel, Gui.TimeUp_Panel, Gui.weapenSelPage })
+            panel.SetActive(false);
         Wire(Obj<StarRepresentation>("Stars"));
         Obj<StarBoy>("StarBoy");
     }
@@ -278,17 +276,10 @@ public class EnemyBehaviourTests : FightScene
         Level(3, 1);
         Powers.gameObject.SendMessage("en_powers_survival", 5);
         Assert.Equal(2.9f, Speed(Enemy<Enemy_AI>("dl")), 3);
-        GameObject onion = Spawn(Enemy<Enemy_AI>("onion"), new Vector3(0, 0, 1));
-        PlayerLoop.Step();
-        onion.GetComponent<melee_Attack>().attack();
+        Spawn(Enemy<Enemy_AI>("onion"), new Vector3(0, 0, 1)).GetComponent<melee_Attack>().attack();
         Assert.Equal(96f, Ray_cast.health);
         Assert.Empty(PlayerLoop.Errors);
     }
 
-    static float Speed(GameObject prefab)
-    {
-        GameObject enemy = Spawn(prefab, new Vector3(0, 0, 20));
-        PlayerLoop.Step();
-        return enemy.GetComponent<NavMeshAgent>().speed;
-    }
+    static float Speed(GameObject prefab) => Spawn(prefab, new Vector3(0, 0, 20)).GetComponent<NavMeshAgent>().speed;
 }

@@ -20,15 +20,8 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        Dictionary<string, bool> m_Bools = new Dictionary<string, bool>();
+        readonly Dictionary<string, bool> m_Bools = new Dictionary<string, bool>();
         string m_State = "";
-
-        /// <summary>A copy (Instantiate) has parameters of its own.</summary>
-        internal override void ResetEngineState(GameObject owner)
-        {
-            base.ResetEngineState(owner);
-            m_Bools = new Dictionary<string, bool>(m_Bools);
-        }
 
         public float speed = 1f;
         public RuntimeAnimatorController runtimeAnimatorController;
