@@ -161,6 +161,7 @@ public class enemy_attack : MonoBehaviour
 				{
 					blood_sp = true;
 					Ray_cast.health -= health_red + hlth_red;
+					if (hitAttack2 != null) hitAttack2();
 					if (!bl_spl.blood_sp)
 					{
 						bl_spl.blood_sp = true;
@@ -175,6 +176,7 @@ public class enemy_attack : MonoBehaviour
 			{
 				blood_sp = true;
 				Ray_cast.health -= health_red;
+				if (hitAttack2 != null) hitAttack2();
 				if (!bl_spl.blood_sp)
 				{
 					bl_spl.blood_sp = true;

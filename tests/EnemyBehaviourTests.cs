@@ -39,7 +39,7 @@ public abstract class FightScene : GameTest
         Powers.onion_Damage1 = 4f;
         var player = Obj("Player", null, "Player");
         player.AddComponent<BoxCollider>();
-        Obj<Animator>("ZombiePlayer", player.transform, "zombiePlayer");
+        Obj<Animator>("ZombiePlayer", player.transform, "zombiePlayer").gameObject.AddComponent<Player_Animations>();
         Ray = Wire(player.AddComponent<Ray_cast>());
         Obj("Main Camera", null, "MainCamera").AddComponent<Camera>();
         Obj<Camera>("CameraSecond");
@@ -129,10 +129,7 @@ public abstract class FightScene : GameTest
         return enemy;
     }
 
-    /// <summary>
-    /// The inspector's part: every unset public field of an engine or widget type gets an object of its own
-    /// (a prefab when assets is set), and every list starts empty, as Unity's serialized fields do.
-    /// </summary>
+    /// <summary>The inspector's part: unset engine/widget fields get objects (prefabs if assets), lists start empty.</summary>
     protected static T Wire<T>(T target, bool assets = false)
     {
         foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -184,7 +181,7 @@ public class EnemyBehaviourTests : FightScene
         Assert.True(animator.GetBool("Attack"));
         onion.GetComponent<melee_Attack>().attack();
         Assert.Equal(100f - (3f + 2f), Ray_cast.health);
-        Assert.True(GameObject.Find("Blood_Splatterz").GetComponent<Blood_Splatter>().blood_sp);
+        Assert.True(GameObject.FindWithTag("zombiePlayer").GetComponent<Animator>().GetBool("ZHitAttack2"), "the player reels");
 
         onion.SetActive(false);
         onion.SetActive(true);
@@ -194,29 +191,34 @@ public class EnemyBehaviourTests : FightScene
     }
 
     [Fact]
-    public void ALavenderInRangeShootsEverySecondAndAShotThatLandsCostsFive()
+    public void ALavenderInRangeShootsEverySecondAndAShotThatLandsCostsItsDamage()
     {
         Level(2, 9);
+        Powers.DL_Damage = 4f;
+        Powers.DLBullet_Range = 10f;
+        Effects.dl_bullet.name = "DL_Bullet";
+        Effects.dl_bullet.tag = "en_bullet";
         Effects.dl_bullet.AddComponent<BoxCollider>();
-        Effects.dl_bullet.AddComponent<movefast>();
+        var flight = Effects.dl_bullet.AddComponent<MoveFast2>();
+        flight.en_bullet = true;
+        flight.bullet_speed = 5f;
         GameObject prefab = Enemy<Enemy_AI>("dl");
         prefab.GetComponent<Enemy_AI>().shoot = true;
         Obj("dl_Mouth_pos", prefab.transform);
         GameObject dl = Spawn(prefab, new Vector3(0, 0, 1.2f));
         List<GameObject> shots = dl.GetComponent<Enemy_AI>().enemy_bullets;
 
-        PlayerLoop.Step();
         Assert.Single(shots, s => s.activeSelf);
         PlayerLoop.Run(0.8f);
         Assert.Single(shots, s => s.activeSelf);
         PlayerLoop.Run(0.3f);
         Assert.Equal(2, shots.FindAll(s => s.activeSelf).Count);
-        Assert.True(shots[0].transform.position.z < -1f, "the first shot flies on");
+        Assert.True(shots[0].transform.position.z < -3f, "the first shot flies on");
 
         shots[0].SendMessage("OnTriggerEnter", Ray.GetComponent<Collider>());
-        PlayerLoop.Step();
-        Assert.Equal(95f, Ray_cast.health);
-        Assert.False(shots[0]);
+        Assert.Equal(96f, Ray_cast.health);
+        Assert.False(shots[0].activeSelf, "back in the pool");
+        Assert.True(GameObject.FindWithTag("zombiePlayer").GetComponent<Animator>().GetBool("ZHitAttack1"));
         Assert.Empty(PlayerLoop.Errors);
     }
 

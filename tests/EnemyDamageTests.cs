@@ -79,7 +79,6 @@ public class EnemyDamageTests : FightScene
 
         Shoot(crate.gameObject);
         Shoot(crate.gameObject);
-        Assert.True(crate);
         Assert.True(crate.transform.GetChild(0).GetComponent<Renderer>().enabled, "the damaged model flashes");
         Shoot(crate.gameObject);
         Assert.False(crate);

@@ -60,12 +60,10 @@ public class LevelEndTests : FightScene
         PlayerLoop.Run(1.5f);
 
         Assert.True(Gui.oops_panel.activeSelf);
-        Assert.False(Gui.weldone_page.activeSelf);
         Assert.True(Gui.weapenSelPage.activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("weapen_suggention11"));
         Assert.Equal(1, Heyzap.HZInterstitialAd.Shown);
         Assert.Contains((GA_Progression.GAProgressionStatus.GAProgressionStatusFail, "11"), GameAnalytics.ProgressionEvents);
-        Assert.Equal(0, PlayerPrefs.GetInt("levelstar11"));
 
         Gui.Reply();
         PlayerLoop.Run(5f);

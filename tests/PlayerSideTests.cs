@@ -14,7 +14,7 @@ public class PlayerSideTests : FightScene
     {
         Level(1, 3);
         PlayerLoop.Run(4f);
-        Assert.True(Timer_Player.st_game, "the Go countdown starts the clock");
+        Assert.True(Timer_Player.st_game);
         PlayerLoop.Run(5f);
         Assert.StartsWith("01:2", GameObject.Find("Game_Timer").GetComponent<UILabel>().text);
 
