@@ -20,8 +20,15 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        readonly Dictionary<string, bool> m_Bools = new Dictionary<string, bool>();
+        Dictionary<string, bool> m_Bools = new Dictionary<string, bool>();
         string m_State = "";
+
+        /// <summary>A copy (Instantiate) keeps the original's parameters in its own set.</summary>
+        internal override void ResetEngineState(GameObject owner)
+        {
+            base.ResetEngineState(owner);
+            m_Bools = new Dictionary<string, bool>(m_Bools);
+        }
 
         public float speed = 1f;
         public RuntimeAnimatorController runtimeAnimatorController;
@@ -44,7 +51,16 @@ namespace UnityEngine
 
     public class Animation : Behaviour
     {
-        readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
+        Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
+
+        /// <summary>A copy (Instantiate) keeps the original's clip speeds in states of its own.</summary>
+        internal override void ResetEngineState(GameObject owner)
+        {
+            base.ResetEngineState(owner);
+            var states = new Dictionary<string, AnimationState>();
+            foreach (var kv in m_States) states[kv.Key] = new AnimationState { speed = kv.Value.speed };
+            m_States = states;
+        }
 
         public AnimationState this[string name]
         {

@@ -36,6 +36,13 @@ namespace UnityEngine
         Material m_Material;
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
         public Material material { get { return m_Material ?? (m_Material = new Material()); } set { m_Material = value; } }
+
+        /// <summary>A copy (Instantiate) gets its own instance of the material, as Renderer.material gives in Unity.</summary>
+        internal override void ResetEngineState(GameObject owner)
+        {
+            base.ResetEngineState(owner);
+            if (m_Material != null) m_Material = (Material)Instantiate(m_Material);
+        }
     }
 
     public class LineRenderer : Renderer
