@@ -37,7 +37,7 @@ public class AdTests : GameTest
         {
             Obj("ColliderEnabledForMultiTouch").AddComponent<BoxCollider>();
             shop = Make<Buy_CoinExternalScript>("Buy_CoinExternal");
-            PurchaseTests.Fill(shop);
+            Wire(shop);
             shop.gameObject.SetActive(true);
             levels = PurchaseTests.LevelSelect();
         });

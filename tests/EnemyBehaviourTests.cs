@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -129,31 +128,6 @@ public abstract class FightScene : GameTest
         return enemy;
     }
 
-    /// <summary>The inspector's part: unset engine/widget fields get objects (prefabs if assets), lists start empty.</summary>
-    protected static T Wire<T>(T target, bool assets = false)
-    {
-        foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            object value = f.GetValue(target);
-            if (value is UnityEngine.Object o ? o : value != null) continue;
-            Type t = f.FieldType;
-            GameObject holder = null;
-            if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract
-                && (t.Assembly == typeof(GameObject).Assembly || t.Name.StartsWith("UI")))
-            {
-                holder = new GameObject(f.Name);
-                if (assets) PlayerLoop.Asset(holder);
-                else if (target is Component c) holder.transform.SetParent(c.transform, false);
-            }
-            if (t == typeof(GameObject)) value = holder;
-            else if (t == typeof(Transform)) value = holder?.transform;
-            else if (holder != null) value = holder.AddComponent(t);
-            else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) value = Activator.CreateInstance(t);
-            else continue;
-            f.SetValue(target, value);
-        }
-        return target;
-    }
 }
 
 /// <summary>J19: enemies chase their target and attack it, with their level's and wave's stats.</summary>

@@ -43,6 +43,27 @@ public abstract class GameTest
         return go.AddComponent<T>();
     }
 
+    /// <summary>
+    /// The inspector's part: each unset reference to an object or to an engine or NGUI component gets an object of its own,
+    /// named after the field, under the script's object (or a prefab, out of the scene, when <paramref name="assets"/>).
+    /// References to the game's own scripts stay empty.
+    /// </summary>
+    internal static T Wire<T>(T script, bool assets = false) where T : class
+    {
+        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            Type t = f.FieldType;
+            bool part = t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract
+                && (t.Assembly == typeof(GameObject).Assembly || t.Name.StartsWith("UI"));
+            if (!part || f.GetValue(script) as UnityEngine.Object != null) continue;
+            var go = new GameObject(f.Name);
+            if (assets) PlayerLoop.Asset(go);
+            else if (script is Component owner) go.transform.SetParent(owner.transform, false);
+            f.SetValue(script, t == typeof(GameObject) ? go : t == typeof(Transform) ? go.transform : go.AddComponent(t));
+        }
+        return script;
+    }
+
     /// <summary>A scene object, optionally tagged and placed under a parent (as the scene's hierarchy has it).</summary>
     protected static GameObject Obj(string name, Transform parent = null, string tag = "Untagged")
     {

@@ -19,7 +19,7 @@ public class HubLevelTests : ModeSceneTest
 
     static En_hub_Destruction Hub(string name)
     {
-        En_hub_Destruction hub = Fill(Obj<En_hub_Destruction>(name));
+        En_hub_Destruction hub = Wire(Obj<En_hub_Destruction>(name));
         hub.no_shots = 3;
         hub.gameObject.AddComponent<Animator>();
         hub.gameObject.AddComponent<BoxCollider>().isTrigger = true;
@@ -75,7 +75,7 @@ public class HubLevelTests : ModeSceneTest
             En_hub_Destruction prefab = PlayerLoop.Asset(Hub("Enemy_Hub"));
             Spawn_Hub spawner = prefab.gameObject.AddComponent<Spawn_Hub>();
             spawner.spawn_enemy = enemy;
-            Fill(spawner);
+            Wire(spawner);
             manager = Obj<SpawnHub_Manager>("SpawnHub_Manager");
             manager.Spawn_Obj = prefab.gameObject;
             manager.mask = 1 << layer;

@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -61,19 +60,6 @@ public abstract class MenuPageTest : GameTest
         PlayerLoop.Step();
     }
 
-    /// <summary>Sets every inspector reference still empty (objects, widgets, animators, sounds) to an object of its own.</summary>
-    protected static T Wire<T>(T script) where T : Component
-    {
-        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            if (f.GetValue(script) != null) continue;
-            if (f.FieldType == typeof(GameObject)) f.SetValue(script, Obj(f.Name));
-            else if (f.FieldType == typeof(UILabel) || f.FieldType == typeof(UISprite) || f.FieldType == typeof(UITexture)
-                     || f.FieldType == typeof(Animator) || f.FieldType == typeof(AudioSource))
-                f.SetValue(script, Obj(f.Name).AddComponent(f.FieldType));
-        }
-        return script;
-    }
 
     /// <summary>The device back key: down for a frame, then up.</summary>
     protected static void Escape()

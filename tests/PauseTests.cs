@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -16,24 +14,6 @@ public abstract class ModeSceneTest : GameTest
     protected PauseScr pauseButton;
     protected Animator winCam;
 
-    /// <summary>
-    /// Gives a script's unset inspector fields (panels, labels, sounds, animators, cameras) objects of their own, and its
-    /// lists and arrays the empty ones a scene's serialized script has.
-    /// </summary>
-    protected static T Fill<T>(T script) where T : Component
-    {
-        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            Type t = f.FieldType;
-            if (f.GetValue(script) == null && (t.IsArray || t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
-                f.SetValue(script, t.IsArray ? Array.CreateInstance(t.GetElementType(), 0) : Activator.CreateInstance(t));
-            bool widget = typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && (t.Assembly == typeof(GameObject).Assembly || t.Name.StartsWith("UI"));
-            if (f.GetValue(script) is UnityEngine.Object o && o != null || t != typeof(GameObject) && !widget) continue;
-            GameObject go = Obj(f.Name, script.transform);
-            f.SetValue(script, t == typeof(GameObject) ? go : t == typeof(Transform) ? go.transform : go.AddComponent(t));
-        }
-        return script;
-    }
 
     /// <summary>Adds a component to each object (the widget or collider a panel object carries).</summary>
     protected static void Add<T>(params GameObject[] objects) where T : Component
@@ -50,14 +30,14 @@ public abstract class ModeSceneTest : GameTest
         string scene = world == 3 ? "World3" : world == 2 ? "World2_BKP" : "World1";
         PlayerLoop.RegisterScene(scene, () =>
         {
-            gui = Fill(Obj<gamePlayGui_Script>("GameplayGUI_Script"));
+            gui = Wire(Obj<gamePlayGui_Script>("GameplayGUI_Script"));
             Add<UILabel>(gui.Secondary_Go, gui.level_coins, gui.gameOver_coins, gui.GameOver_kills, gui.GameOver_Score);
             Add<UITexture>(gui.oops_Expression, gui.dullEffectBg, gui.dullBgForMarketPage, gui.Royel_Soldier);
             gui.GiveUp.AddComponent<UISprite>();
             gui.Daily_Bonus_new.AddComponent<UIPanel>();
-            gui.BuyDurectPopObj = Fill(Obj<Buy_CoinExternalScript>("Buy_Coins")).BuyDurectPopObj;
-            player = Fill(Obj<Ray_cast>("Player", null, "Player"));
-            clock = Fill(Obj<Timer_Player>("Timer"));
+            gui.BuyDurectPopObj = Wire(Obj<Buy_CoinExternalScript>("Buy_Coins")).BuyDurectPopObj;
+            player = Wire(Obj<Ray_cast>("Player", null, "Player"));
+            clock = Wire(Obj<Timer_Player>("Timer"));
             clock.Game_Timer.AddComponent<UILabel>();
             pauseButton = Obj<PauseScr>("Pause_Button");
             gui.pause_butt = pauseButton.gameObject;
@@ -75,7 +55,7 @@ public abstract class ModeSceneTest : GameTest
             Obj<Particles_PlaceHolder>("Particle_PlaceHolder1");
             Obj<AchievementsScript>("Achievements");
             Obj<static_Constants>("static_Constants");
-            Fill(Obj<ZombieLittle_PlayService>("PlayService"));
+            Wire(Obj<ZombieLittle_PlayService>("PlayService"));
             foreach (GameObject hidden in new[] { gui.Daily_Bonus_new, gui.oops_panel, gui.weldone_page, gui.TimeUp_Panel, gui.GameOver_page, gui.Save_Me_Pages, gui.BuyDurectPopObj })
                 hidden.SetActive(false);
             extra?.Invoke();

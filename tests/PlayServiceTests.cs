@@ -19,7 +19,7 @@ public class PlayServiceTests : GameTest
         foreach (FieldInfo f in typeof(static_Constants).GetFields()) if (f.FieldType == typeof(int)) f.SetValue(goals, 20);
         goals.gameObject.SetActive(true);
         var service = Make<ZombieLittle_PlayService>("PlayService");
-        PurchaseTests.Fill(service);
+        Wire(service);
         service.gameObject.SetActive(true);
         Obj<AchievementsScript>("Achievements");
         PlayerLoop.Run(1.1f);
@@ -49,11 +49,11 @@ public class PlayServiceTests : GameTest
         {
             menu = PurchaseTests.Menu();
             weapons = Make<WeapenSelectionScript>("WeapenSelection");
-            PurchaseTests.Fill(weapons);
+            Wire(weapons);
             weapons.loadweapenStrickers = ShopList<LoadWeapenItems>("Weapens", 4, 1);
             weapons.gameObject.SetActive(true);
             upgrades = Make<market_page_script>("Market");
-            PurchaseTests.Fill(upgrades);
+            Wire(upgrades);
             upgrades.load_marketItemForSticker = ShopList<Load_market_items>("Upgrades", 2, 5);
             Obj("list", Obj("panel", upgrades.market_butt_on.transform).transform);
             upgrades.gameObject.SetActive(true);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -8,21 +7,6 @@ using Xunit;
 /// the scene holds them, and inspector references filled as the scene fills them.</summary>
 internal static class ModeScene
 {
-    /// <summary>Gives each empty inspector reference to an object, widget, sound, animator or camera a fresh child object
-    /// named after the field (references to other game scripts stay empty).</summary>
-    internal static T Wire<T>(T script) where T : Component
-    {
-        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            Type t = f.FieldType;
-            bool part = t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && (t.Assembly == typeof(GameObject).Assembly || t.Name.StartsWith("UI"));
-            if (!part || (f.GetValue(script) as UnityEngine.Object) != null) continue;
-            var go = new GameObject(f.Name);
-            go.transform.SetParent(script.transform, false);
-            f.SetValue(script, t == typeof(GameObject) ? go : t == typeof(Transform) ? go.transform : (object)go.AddComponent(t));
-        }
-        return script;
-    }
 
     static GameObject Obj(string name, string tag = "Untagged") { return new GameObject(name) { tag = tag }; }
 
@@ -37,14 +21,14 @@ internal static class ModeScene
         gamePlayGui_Script gui = null;
         PlayerLoop.Build(() =>
         {
-            Wire(Obj("Particle_PlaceHolder1").AddComponent<Particles_PlaceHolder>());
+            GameTest.Wire(Obj("Particle_PlaceHolder1").AddComponent<Particles_PlaceHolder>());
             Obj("Player", "Player").AddComponent<Ray_cast>().enabled = false;
             Obj("ZombiePlayer", "zombiePlayer").AddComponent<Animator>();
             Obj("Main Camera", "MainCamera").AddComponent<Camera>();
             Obj("EnemySpawn");
             Obj("ColliderEnabledForMultiTouch").AddComponent<BoxCollider>();
             Obj("Pause").AddComponent<PauseScr>();
-            gui = Wire(Obj("GamePlay_GUI").AddComponent<gamePlayGui_Script>());
+            gui = GameTest.Wire(Obj("GamePlay_GUI").AddComponent<gamePlayGui_Script>());
             gui.oops_Expression.AddComponent<UITexture>();
             gui.dullEffectBg.AddComponent<UITexture>();
             gui.dullBgForMarketPage.AddComponent<UITexture>();
@@ -87,8 +71,8 @@ public class PowerUpTests : GameTest
                 Obj<Renderer>(tag, null, tag);
             Obj<DemoDualStickShooterCharaCS>("playerDemo", null, "playerDemo").gameObject.AddComponent<DemoRpgCharaCS>();
             Obj("Fire");
-            ModeScene.Wire(Obj<Bullet_Pool>("GunCube3"));
-            active_check check = ModeScene.Wire(Obj<active_check>("PlayerGuns"));
+            GameTest.Wire(Obj<Bullet_Pool>("GunCube3"));
+            active_check check = GameTest.Wire(Obj<active_check>("PlayerGuns"));
             for (int i = 0; i < 6; i++) Obj("upgrade" + i, check.Upgrades_parent.transform);
             check.single_stick.AddComponent<TouchController>().sticks = new TouchStick[0];
             check.Dual_Stick.AddComponent<TouchController>().sticks = new TouchStick[0];

@@ -1,32 +1,16 @@
-using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 /// <summary>J10: in-app purchases from the menu's buttons, answered by the billing stand-in.</summary>
 public class PurchaseTests : GameTest
 {
-    /// <summary>Wires a script's unset inspector references to plain scene objects, and its arrays to empty ones, as the scene does.</summary>
-    internal static void Fill(MonoBehaviour script)
-    {
-        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            Type t = f.FieldType;
-            if (f.GetValue(script) != null) continue;
-            if (t.IsArray) f.SetValue(script, Array.CreateInstance(t.GetElementType(), 0));
-            else if (t == typeof(GameObject)) f.SetValue(script, new GameObject(f.Name));
-            else if (t == typeof(Transform)) f.SetValue(script, new GameObject(f.Name).transform);
-            else if (typeof(Component).IsAssignableFrom(t) && (t.Namespace == "UnityEngine" || t.Name.StartsWith("UI")))
-                f.SetValue(script, new GameObject(f.Name).AddComponent(t));
-        }
-    }
 
     /// <summary>The menu page with the blocker collider its buttons enable and its seven settings buttons.</summary>
     internal static MenuPage_Script Menu()
     {
         Obj("ColliderEnabledForMultiTouch").AddComponent<BoxCollider>();
         var menu = Make<MenuPage_Script>("MenuPage_Script");
-        Fill(menu);
+        Wire(menu);
         for (int i = 0; i < 7; i++) Obj("option" + i, menu.setting_options.transform);
         menu.gameObject.SetActive(true);
         return menu;
@@ -37,7 +21,7 @@ public class PurchaseTests : GameTest
     {
         Obj<Local_Notifications>("Local_Notifications");
         var levels = Make<levelSelection>("LevelSelection");
-        Fill(levels);
+        Wire(levels);
         levels.BuyRemoveadsButinMarket.AddComponent<UIButton>();
         levels.buyunlockAlllevel.AddComponent<UIButton>();
         for (int i = 1; i <= 30; i++)

@@ -15,13 +15,13 @@ public class SurvivalTests : ModeSceneTest
         PlayerPrefs.SetInt("AllCoins", coins);
         LoadLevel(3, 0, () =>
         {
-            areas = Fill(Obj<Area_coll>("Area_Decider"));
+            areas = Wire(Obj<Area_coll>("Area_Decider"));
             Add<UITexture>(areas.gameoverpage, areas.CountDownLabel, areas.GunAvalbleObj, areas.GunAvalbleObj1, areas.GunAvalbleObj2);
             foreach (Transform gate in new[] { areas.wooden_gate1, areas.wooden_gate2, areas.wooden_gate21, areas.wooden_gate3, areas.wooden_gate4, areas.wooden_gate5, areas.wooden_gate6 })
                 gate.gameObject.AddComponent<AudioSource>();
-            waves = Fill(Obj<Survival_Waves>("Survival_Waves"));
+            waves = Wire(Obj<Survival_Waves>("Survival_Waves"));
             Obj<Enemy_Powers>("Enemy_Powers");
-            Fill(Obj<Enemy_Pool>("EnemyPool"));
+            Wire(Obj<Enemy_Pool>("EnemyPool"));
             Obj("GunCube3");
             Obj<Camera>("Camera");
             Obj<StarBoy>("StarBoy");
@@ -38,7 +38,7 @@ public class SurvivalTests : ModeSceneTest
             for (int i = 0; i < 5; i++) Obj<Animation>("Gate_Arrow" + i);
             for (int i = 0; i < 7; i++) Obj<UILabel>(i == 0 ? "Game_Over_Label" : "Game_Over_Label" + i);
             for (int i = 1; i <= 35; i++) Obj<En_Spawn>("E" + i).enabled = false;
-            Fill(Obj<Area_Spawn>("Area_Selection"));
+            Wire(Obj<Area_Spawn>("Area_Selection"));
             triggers.Clear();
             for (int i = 0; i < 8; i++)
             {
