@@ -1,19 +1,5 @@
-using UnityEngine;
-
 /// <summary>
-/// Level 16's spawn data, set in the inspector: the enemy prefab of each of the four spawn slots,
-/// the level's enemy total and each slot's count. Level_Design copies them into its statics.
+/// Level 16's spawn data (scene values).
 /// </summary>
-public class level16 : MonoBehaviour {
-
-	public GameObject pl1;
-	public GameObject pl2;
-	public GameObject pl3;
-	public GameObject pl4;
-
-	public int total_enemies;
-	public int total_pl1;
-	public int total_pl2;
-	public int total_pl3;
-	public int total_pl4;
+public class level16 : LevelSpawns {
 }
