@@ -62,9 +62,19 @@ public class DemoDualStickShooterCharaCS : MonoBehaviour {
 
 	/// <summary>
 	/// dir is the stick's normalized vector, angle its direction in degrees (0 is up), tilt how
-	/// far it is pushed (0 to 1). Up on the stick is the camera's forward.
+	/// far it is pushed (0 to 1). Up on the stick is the camera's forward. In single-stick mode
+	/// this character is off, and DemoRpgCharaCS walks the player with Walk.
 	/// </summary>
 	public void Move (Vector3 dir, float angle, float tilt) {
+		if (enabled) {
+			Walk (dir, angle, tilt, game.camOrbitalAngle);
+		}
+	}
+
+	/// <summary>
+	/// Walks as Move describes; orbit is the camera's orbital angle, added to the stick's.
+	/// </summary>
+	public void Walk (Vector3 dir, float angle, float tilt, float orbit) {
 		// No walking in the tutorial until it is unlocked, nor while paused or once the level is
 		// won, lost or timed up.
 		if (gameCS.tut_hide_walk || En_Spawn.stop_time || PauseScr.z_time != 1f) {
@@ -76,9 +86,9 @@ public class DemoDualStickShooterCharaCS : MonoBehaviour {
 		DemoRpgCharaCS.start_walk = start_walk;
 
 		if (start_walk) {
-			Vector3 ground_dir = Quaternion.Euler (0f, game.camOrbitalAngle, 0f) * new Vector3 (dir.x, 0f, dir.y).normalized;
+			Vector3 ground_dir = Quaternion.Euler (0f, orbit, 0f) * new Vector3 (dir.x, 0f, dir.y).normalized;
 			transform.position += ground_dir * (walkSpeed * tilt * Time.deltaTime);
-			walk_angle = angle + game.camOrbitalAngle;
+			walk_angle = angle + orbit;
 		}
 	}
 
@@ -93,6 +103,14 @@ public class DemoDualStickShooterCharaCS : MonoBehaviour {
 	}
 
 	void LateUpdate () {
+		Animate ();
+	}
+
+	/// <summary>
+	/// Turns the character and raises the animation event of what it does; DemoRpgCharaCS calls
+	/// it in single-stick mode, where this character is off.
+	/// </summary>
+	public void Animate () {
 		// The fire stick decides where the character faces; without it, it faces where it walks.
 		if (aim_tilt > 0f) {
 			Turn (aim_angle, aim_tilt);

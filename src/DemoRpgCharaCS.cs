@@ -17,8 +17,7 @@ public class DemoRpgCharaCS : MonoBehaviour {
 	public static bool stop_jerk;
 
 	/// <summary>
-	/// True while the character walks; the walking controller (DemoDualStickShooterCharaCS.Move)
-	/// sets it.
+	/// True while the character walks; the walking code (DemoDualStickShooterCharaCS.Walk) sets it.
 	/// </summary>
 	public static bool start_walk;
 
@@ -29,14 +28,35 @@ public class DemoRpgCharaCS : MonoBehaviour {
 
 	public bool dead;
 
+	/// <summary>
+	/// The dual-stick character on the same object, whose walking code the single stick uses.
+	/// </summary>
+	public DemoDualStickShooterCharaCS dual_chara;
+
 	void Start () {
+		dual_chara = GetComponent<DemoDualStickShooterCharaCS> ();
 		tut_hide_walk = PlayerPrefs.GetInt ("Tutorial") == 0;
 		start_walk = false;
 		dead = false;
 		Spawn_Enemy.spawn_tutorial_en = false;
 	}
 
+	/// <summary>
+	/// The single stick, handed over each frame by DemoRpgGameCS. It walks the player only in
+	/// single-stick mode, where the dual-stick character is off; up on the stick is the world's
+	/// forward.
+	/// </summary>
+	public void Move (Vector3 dir, float angle, float tilt) {
+		if (!dual_chara.enabled) {
+			dual_chara.Walk (dir, angle, tilt, 0f);
+		}
+	}
+
 	void LateUpdate () {
+		if (!dual_chara.enabled) {
+			dual_chara.Animate ();
+		}
+
 		// The tutorial's enemy comes out once the player, free to walk, takes the first steps.
 		if (Ray_cast.tutorial && !tut_hide_walk && start_walk) {
 			Spawn_Enemy.spawn_tutorial_en = true;

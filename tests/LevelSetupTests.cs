@@ -132,10 +132,14 @@ public class LevelSetupTests : PlaySceneTest
             intro.speed = 5f;
 
             loadout = player.AddComponent<active_check>();
-            loadout._gameState = Obj<DemoRpgGameCS>("GameState").gameObject;
+            var rpg = Obj<DemoRpgGameCS>("GameState");
+            loadout._gameState = rpg.gameObject;
             loadout.dual_stick = Obj("Dual_Stick_UI");
             loadout.dual_stick.SetActive(false);
             loadout.single_stick = Sticks("Single_Stick").gameObject;
+            rpg.ctrl = loadout.single_stick.GetComponent<TouchController>();
+            rpg.player = player.GetComponent<DemoRpgCharaCS>();
+            zombie.AddComponent<Player_Animations>();
             loadout.Dual_Stick = Sticks("Dual_Stick").gameObject;
             loadout._laser_sound = player.AddComponent<AudioSource>();
             loadout.Upgrades_parent = Obj("Upgrades", player.transform);
@@ -205,6 +209,35 @@ public class LevelSetupTests : PlaySceneTest
         Assert.False(Active("laserButt"), "the laser was not bought");
         Assert.Empty(enemies.en_list1);
         Assert.False(chara.enabled || loadout.dual_stick.activeSelf, "single-stick mode");
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
+    public void SingleStickModeWalksAndTurnsThePlayerOnceTheTutorialLetsIt()
+    {
+        PlayerPrefs.SetInt("World", 1);
+        PlayerPrefs.SetInt("level", 3);
+        MenuPage_Script.Dual_Stick = false;
+        Scene();
+        Timer_Player.start_game = true;
+        TouchStick stick = loadout.single_stick.GetComponent<TouchController>().sticks[0];
+        stick.pressed = true;
+        stick.vec = new Vector2(-1f, 0f);
+        Vector3 from = player.transform.position;
+        PlayerLoop.Run(0.5f);
+        Assert.Equal(from, player.transform.position);
+        Assert.False(DemoRpgCharaCS.start_walk);
+
+        player.GetComponent<DemoRpgCharaCS>().tut_hide_walk = false;
+        PlayerLoop.Run(1f);
+        Assert.InRange(from.x - player.transform.position.x, 4.8f, 5.2f);
+        Assert.InRange(player.transform.eulerAngles.y, 269.9f, 270.1f);
+        Assert.True(DemoRpgCharaCS.start_walk && zombie.GetComponent<Animator>().GetBool("ZDwalk"));
+
+        stick.pressed = false;
+        PlayerLoop.Step();
+        Assert.False(DemoRpgCharaCS.start_walk);
+        Assert.True(zombie.GetComponent<Animator>().GetBool("ZDIdle"));
         Assert.Empty(PlayerLoop.Errors);
     }
 
