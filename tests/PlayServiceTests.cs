@@ -11,10 +11,6 @@ public class PlayServiceTests : GameTest
     static void StartServices(bool signIn)
     {
         GooglePlayConnection.SignInAllowed = signIn;
-        // The app's games-ids resource: each achievement's name gives its console id.
-        GooglePlayManager.AchievementIds["achievement_fast_learner"] = "ACHIEVEMENT_ID_PLACEHOLDER_0";
-        GooglePlayManager.AchievementIds["achievement_explosive_weapon"] = "ACHIEVEMENT_ID_PLACEHOLDER_19";
-        GooglePlayManager.AchievementIds["achievement_star_war"] = "ACHIEVEMENT_ID_PLACEHOLDER_38";
         var goals = Make<static_Constants>("static_Constants");
         foreach (FieldInfo f in typeof(static_Constants).GetFields()) if (f.FieldType == typeof(int)) f.SetValue(goals, 20);
         goals.gameObject.SetActive(true);

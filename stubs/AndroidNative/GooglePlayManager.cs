@@ -2,10 +2,14 @@
 // requests. Every call is recorded in Calls. As in the plug-in, a call made while GooglePlayConnection is not
 // connected does nothing more; when connected, the player's achievements and leaderboards change and the result
 // event fires at once, inside the call. Achievements are unlocked and revealed by their resource name and reported
-// under their console id (AchievementIds, the app's games-ids resource; a name not listed there is its own id);
+// under their console id (the app's games-ids resource, src/Plugins/Android/res/values/games-ids.xml, which the build
+// puts beside the program; a name not listed there is its own id);
 // a board is keyed by the string the game passes (its Id and Name are both that string).
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using UnityEngine;
 
 public class GooglePlayManager : SA_Singleton<GooglePlayManager>
@@ -13,8 +17,9 @@ public class GooglePlayManager : SA_Singleton<GooglePlayManager>
     /// <summary>Each call made, as "method(arguments)", in order.</summary>
     public static List<string> Calls = new List<string>();
 
-    /// <summary>Test hook: the app's games-ids resource, achievement name -> console id.</summary>
-    public static Dictionary<string, string> AchievementIds = new Dictionary<string, string>();
+    /// <summary>The app's games-ids resource: achievement name -> console id.</summary>
+    static Dictionary<string, string> s_AchievementIds = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Plugins", "Android", "res", "values", "games-ids.xml"))
+        .Root.Elements("string").ToDictionary(e => (string)e.Attribute("name"), e => e.Value);
 
     static List<GPAchievement> s_Achievements = new List<GPAchievement>();
     static List<GPLeaderBoard> s_LeaderBoards = new List<GPLeaderBoard>();
@@ -63,7 +68,7 @@ public class GooglePlayManager : SA_Singleton<GooglePlayManager>
     static GPAchievement Named(string name)
     {
         string id;
-        GPAchievement a = Achievement(AchievementIds.TryGetValue(name, out id) ? id : name);
+        GPAchievement a = Achievement(s_AchievementIds.TryGetValue(name, out id) ? id : name);
         a.Name = name;
         return a;
     }
