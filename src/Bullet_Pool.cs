@@ -229,9 +229,10 @@ public class Bullet_Pool : MonoBehaviour {
 		timerr += Time.deltaTime;
 
 		// The fire button (shoot) or the dual-stick fire stick (start_shoot) fires the first free
-		// pooled bullet from the gun, one every sp_timer seconds.
+		// pooled bullet from the gun, one every sp_timer seconds; in world 3 the gun is the single
+		// pistol (active_check), whose bullets are in bullet_list4.
 		if ((shoot || DemoDualStickShooterCharaCS.start_shoot) && timerr >= sp_timer) {
-			GameObject _bullet = bullet_list1.Find (b => !b.activeInHierarchy);
+			GameObject _bullet = (PlayerPrefs.GetInt ("World") == 3 ? bullet_list4 : bullet_list1).Find (b => !b.activeInHierarchy);
 			if (_bullet != null) {
 				_bullet.transform.position = gun_cube.position;
 				_bullet.transform.rotation = gun_cube.rotation;

@@ -13,6 +13,7 @@ public class ShootingTests : PlaySceneTest
     {
         PlayerLoop.Build(() =>
         {
+            if (PlayerPrefs.GetInt("World") == 3) Obj<Area_coll>("Area_Decider").enabled = false;
             GameObject prefab = Prefab(bullet, "bullet", typeof(BoxCollider), typeof(MoveFast2));
             prefab.GetComponent<MoveFast2>().bullet_speed = 10f;
             prefab.GetComponent<MoveFast2>().bullet_power = 2f;
@@ -74,6 +75,18 @@ public class ShootingTests : PlaySceneTest
         bullet.SendMessage("OnTriggerEnter", GameObject.Find("Wall").GetComponent<Collider>());
         Assert.False(bullet.activeSelf);
         Assert.NotNull(GameObject.Find("Env_Hit(Clone)"));
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
+    public void InSurvivalTheFireButtonShootsTheSinglePistolsBullets()
+    {
+        PlayerPrefs.SetInt("World", 3);
+        Scene("SingleP_Bullet");
+        fireButton.SendMessage("OnPress", true);
+        PlayerLoop.Run(0.7f);
+        Assert.Equal(3, pool.bullet_list4.Count(b => b.activeSelf));
+        Assert.Empty(Flying());
         Assert.Empty(PlayerLoop.Errors);
     }
 
