@@ -41,7 +41,8 @@ public abstract class FightScene : GameTest
         Obj<Animator>("ZombiePlayer", player.transform, "zombiePlayer").gameObject.AddComponent<Player_Animations>();
         Ray = Wire(player.AddComponent<Ray_cast>());
         Obj("Main Camera", null, "MainCamera").AddComponent<Camera>();
-        Obj<Camera>("CameraSecond");
+        Obj<Camera>("CameraSecond").enabled = false;
+        Obj<DemoDualStickShooterCharaCS>("Player_Demo", null, "playerDemo").gameObject.AddComponent<DemoRpgCharaCS>();
         Obj<Animator>("Anim_Cam");
         Obj("Cam_LookAT");
         Obj("EnRay_Cube", null, "en_ray");

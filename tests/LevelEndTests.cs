@@ -5,7 +5,8 @@ using Xunit;
 /// <summary>J22: the end of a level: the win, loss and time-up panels, stars, coins and unlocks saved, and the buttons.</summary>
 public class LevelEndTests : FightScene
 {
-    /// <summary>After the countdown, kills the level's one enemy and lets the win camera play to its end.</summary>
+    /// <summary>After the countdown, kills the level's one enemy and lets the win camera play to its end, while the player
+    /// celebrates (the animators' transitions, as their controllers would start them).</summary>
     static void Win()
     {
         PlayerLoop.Run(4f);
@@ -13,7 +14,8 @@ public class LevelEndTests : FightScene
         Shoot(mushroom);
         PlayerLoop.Run(2.5f);
         Assert.True(GameObject.Find("CameraSecond").GetComponent<Camera>().enabled, "the win camera takes over");
-        GameObject.Find("Anim_Cam").GetComponent<Animator>().Play("Win_Cam_Over");
+        GameObject.Find("ZombiePlayer").GetComponent<Animator>().Play("ZCeleb");
+        GameObject.Find("Anim_Cam").GetComponent<Animator>().CrossFade("Win_Cam_Over", 1f);
         PlayerLoop.Run(2.5f);
     }
 
@@ -35,6 +37,8 @@ public class LevelEndTests : FightScene
         Assert.True(Ray_cast.Weldone);
         Assert.True(Gui.weldone_page.activeSelf);
         Assert.True(Gui.star1.activeSelf && Gui.star2.activeSelf && Gui.star3.activeSelf);
+        Animator pose = GameObject.Find("ZombiePlayer").GetComponent<Animator>();
+        Assert.True(pose.GetBool("Z_Win1") || pose.GetBool("Z_Win2"), "the win pose follows the celebration");
         Assert.Equal(3, PlayerPrefs.GetInt("levelstar2"));
         Assert.Equal(600, PlayerPrefs.GetInt("AllCoins"));
         Assert.Equal("600", Gui.level_coins.GetComponent<UILabel>().text);

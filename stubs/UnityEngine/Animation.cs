@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine: Animator (keeps its parameters and its current state, which changes by Play —
-// the state machine itself is an asset, so the host plays a state where Unity's transitions would), and the
-// legacy Animation component.
+// Stand-in for the Unity engine: Animator (keeps its parameters and its current state, which changes by Play or at
+// the end of a CrossFade — the state machine itself is an asset, so the host plays a state or starts a transition
+// where Unity's controller would), and the legacy Animation component.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -21,7 +21,8 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         Dictionary<string, bool> m_Bools = new Dictionary<string, bool>();
-        string m_State = "";
+        string m_State = "", m_Next;
+        float m_FadeStart, m_FadeLength;
 
         /// <summary>A copy (Instantiate) keeps the original's parameters in its own set.</summary>
         internal override void ResetEngineState(GameObject owner)
@@ -36,12 +37,30 @@ namespace UnityEngine
         public void SetBool(string name, bool value) { m_Bools[name] = value; }
         public bool GetBool(string name) { return m_Bools.TryGetValue(name, out bool v) && v; }
 
-        public void Play(string stateName) { m_State = stateName; }
+        public void Play(string stateName) { m_State = stateName; m_Next = null; }
 
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { m_Name = m_State }; }
+        /// <summary>Starts a transition to the state, which takes over once the duration (seconds of scaled time: the
+        /// states have no clips here) has run.</summary>
+        public void CrossFade(string stateName, float duration)
+        {
+            m_Next = stateName;
+            m_FadeStart = Time.time;
+            m_FadeLength = duration;
+        }
 
-        /// <summary>No transition is ever under way: state changes are immediate.</summary>
-        public AnimatorTransitionInfo GetAnimatorTransitionInfo(int layerIndex) { return new AnimatorTransitionInfo(); }
+        /// <summary>How much of the transition under way is done (0 when none is); a finished one ends here.</summary>
+        float Fade()
+        {
+            if (m_Next == null) return 0f;
+            float done = m_FadeLength > 0f ? (Time.time - m_FadeStart) / m_FadeLength : 1f;
+            if (done < 1f) return done;
+            Play(m_Next);
+            return 0f;
+        }
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { Fade(); return new AnimatorStateInfo { m_Name = m_State }; }
+
+        public AnimatorTransitionInfo GetAnimatorTransitionInfo(int layerIndex) { return new AnimatorTransitionInfo { normalizedTime = Fade() }; }
     }
 
     public class AnimationState
