@@ -44,8 +44,12 @@ public class ZombieLittle_PlayService : AndroidNativeExampleBase {
     private int score=100;
 
     void Awake(){
-        // Instance always points to the most recently awakened copy. The object survives scene
-        // loads.
+        // Instance points to the first copy, which survives scene loads. A copy that a later load
+        // of its scene brings is destroyed, so each event is handled once.
+        if(Instance != null && Instance != this) {
+            Destroy(gameObject);
+            return;
+        }
         Instance = this;
         DontDestroyOnLoad(gameObject);
     }
@@ -284,9 +288,9 @@ public class ZombieLittle_PlayService : AndroidNativeExampleBase {
     /// Loads LeaderBord .
     /// </summary>
     private void loadLeaderBoards() {
-        // The boards are loaded only when no current-player friends score is cached. Otherwise the
-        // labels update from the cache.
-        if(GooglePlayManager.instance.GetLeaderBoard(LEADERBOARD_ID).GetCurrentPlayerScore(GPBoardTimeSpan.ALL_TIME, GPCollectionType.FRIENDS)==null) {
+        // The boards are loaded only when no board or no current-player friends score is cached.
+        // Otherwise the labels update from the cache.
+        if(GooglePlayManager.instance.GetLeaderBoard(LEADERBOARD_ID) == null || GooglePlayManager.instance.GetLeaderBoard(LEADERBOARD_ID).GetCurrentPlayerScore(GPBoardTimeSpan.ALL_TIME, GPCollectionType.FRIENDS)==null) {
             // This subscription is one-shot because OnLeaderBoardsLoaded removes it on its first
             // call.
             GooglePlayManager.ActionLeaderboardsLoaded += OnLeaderBoardsLoaded;
@@ -591,7 +595,7 @@ public class ZombieLittle_PlayService : AndroidNativeExampleBase {
 
     #region GoogleConnectionResultEvents
     private void OnPlayerDisconnected() {
-
+        Playerconnected = false;
     }
 
     private void OnPlayerConnected() {

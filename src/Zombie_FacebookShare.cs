@@ -146,9 +146,9 @@ public class Zombie_FacebookShare : MonoBehaviour {
 			hFeedLinkDescription = "Hey Guys,Beat my best score " + StarBoy.Level_score + " in survival mode. ";
 		}
 		Dictionary<string, string[]> feedProperties = null;
-		if (IncludeFeedProperties) 
+		if (hIncludeFeedProperties) 
 		{
-			feedProperties = FeedProperties;
+			feedProperties = hFeedProperties;
 		}
 
 		FB.Feed (hFeedToId, FeedLink, hFeedLinkName, hFeedLinkCaption, hFeedLinkDescription, hFeedPicture, 
@@ -163,7 +163,12 @@ public class Zombie_FacebookShare : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Instance is assigned in Start rather than Awake. Any caller that uses it before this
-		// Start runs finds it null.
+		// Start runs finds it null. A copy that a later load of its scene brings is destroyed, so the
+		// first copy stays the one kept across loads.
+		if (instance != null && instance != this) {
+			Destroy (gameObject);
+			return;
+		}
 		instance = this;
 		FB.Init(OnInitComplete, OnHideUnity);
 		FeedPicture = "http://studio.example/wp-content/uploads/2016/02/128x128.png";

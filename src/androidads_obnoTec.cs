@@ -75,10 +75,13 @@ public class androidads_obnoTec : MonoBehaviour {
 
 	void Update()
 	{
+		// The R key revives without a video: an editor shortcut, left out of the device build.
+#if UNITY_EDITOR
 		if (Input.GetKeyUp (KeyCode.R)) 
 		{
 			saveme_zoombie ();
 		}
+#endif
 	}
 
 	public static void ShowRewardedVideo()

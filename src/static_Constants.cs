@@ -18,8 +18,12 @@ public class static_Constants : MonoBehaviour {
 
 	void Start () {
 	
-		// The last instance to start becomes the shared one; it persists across scene loads to
-		// carry kill counts.
+		// The first instance to start stays the shared one; it persists across scene loads to
+		// carry kill counts. A copy that a later load of its scene brings is destroyed.
+		if (instance != null && instance != this) {
+			Destroy (gameObject);
+			return;
+		}
 		instance = this;
 		DontDestroyOnLoad(this);
 	}

@@ -38,6 +38,18 @@ public class GameStartTests : GameTest
     }
 
     [Fact]
+    public void TheFirstSceneLoadedAgainKeepsItsKillCounters()
+    {
+        Start(false);
+        static_Constants kept = static_Constants.instance;
+        Application.LoadLevel(0); // the home button
+        PlayerLoop.Run(10f);
+
+        Assert.Same(kept, static_Constants.instance);
+        Assert.Single(Object.FindObjectsOfType<static_Constants>());
+    }
+
+    [Fact]
     public void FirstRunThroughTheLoadingSceneReachesTheTutorialWorld()
     {
         Start(true);

@@ -127,6 +127,29 @@ public class PlayServiceTests : GameTest
     }
 
     [Fact]
+    public void TheMenuLoadedAgainKeepsOneServiceThatFollowsASignOut()
+    {
+        GooglePlayConnection.SignInAllowed = true;
+        PlayerLoop.RegisterScene("MenuPage", () => { Obj<ZombieLittle_PlayService>("PlayService"); menu = PurchaseTests.Menu(); });
+        PlayerLoop.LoadScene("MenuPage");
+        PlayerLoop.Run(1.1f);
+        PlayerLoop.LoadScene("MenuPage"); // back from a level
+        PlayerLoop.Step();
+
+        PlayerPrefs.SetInt("World", 3);
+        ZombieLittle_PlayService.Instance.SubmitScore(1234);
+        Assert.Single(Calls("ShowLeaderBoardById")); // one service answers the score's result
+        ZombieLittle_PlayService.Instance.SendMessage("loadLeaderBoards"); // no board of its own is cached yet
+        Assert.Single(Calls("LoadLeaderBoards"));
+
+        GooglePlayConnection.instance.Disconnect(); // the player signs out
+        menu.LeaderBoard_UI(); // signs in again, then shows the boards
+        Assert.Equal(GPConnectionState.STATE_CONNECTED, GooglePlayConnection.State);
+        Assert.Single(Calls("ShowLeaderBoardsUI"));
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
     public void ACloudSaveRestoresStarsWeaponsAndUpgradesOnAFreshInstall()
     {
         StartServices(true);
