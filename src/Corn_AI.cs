@@ -88,9 +88,8 @@ public class Corn_AI : MonoBehaviour {
         }
         else
         {
-            // Wave 15 matches neither range and falls to 3f; waves 11 to 14 give 3.5f and 16
-            // upward give 4f.
-            if (areacoll.wavecount > 10 && areacoll.wavecount < 15)
+            // Waves 11 to 15 give 3.5f and 16 upward give 4f.
+            if (areacoll.wavecount > 10 && areacoll.wavecount <= 15)
             {
                 init_speed = 3.5f;
             }
@@ -146,7 +145,7 @@ public class Corn_AI : MonoBehaviour {
         }
         else
         {
-            if (areacoll.wavecount > 10 && areacoll.wavecount < 15)
+            if (areacoll.wavecount > 10 && areacoll.wavecount <= 15)
             {
                 init_speed = 3.5f;
             }

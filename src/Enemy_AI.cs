@@ -158,7 +158,7 @@ public class Enemy_AI : MonoBehaviour {
 
 		if (PlayerPrefs.GetInt("World") != 3 ){
 			// On levels 18 and 19 outside world 3, enemies chase the "robo" object instead of the
-			// player. Target stays null if no such object exists.
+			// player; Robo_Walk keeps that object active on these levels.
 			if (PlayerPrefs.GetInt ("level") == 18 || PlayerPrefs.GetInt ("level") == 19) {
 				Robo = GameObject.Find ("robo");
 				Target = Robo;
@@ -224,9 +224,8 @@ public class Enemy_AI : MonoBehaviour {
 				} else {
 					init_speed = en_Powers.onion_speed + 0.5f;
 				}
-					// This check runs after the level 15 branch and overwrites its result whenever
-					// the condition holds.
-					if (Ray_cast.levell != 18 && Ray_cast.levell != 19) {
+					// Levels 15, 18 and 19 keep the speed set above; every other level adds one.
+					if (Ray_cast.levell != 15 && Ray_cast.levell != 18 && Ray_cast.levell != 19) {
 						init_speed = en_Powers.onion_speed + 1;
 					}
 				break;
@@ -283,7 +282,7 @@ public class Enemy_AI : MonoBehaviour {
 					}
 					break;
 				case "Gobinater(Clone)":
-					if (Ray_cast.levell != 15 && Ray_cast.levell != 16) {
+					if (Ray_cast.levell != 15 && Ray_cast.levell != 16 && Ray_cast.levell != 23) {
 						init_speed = en_Powers.Gobi_Speed;
 					} else {
 						if (Ray_cast.levell == 15) {
@@ -311,7 +310,7 @@ public class Enemy_AI : MonoBehaviour {
 					} else {
 						init_speed = en_Powers.onion_speed + 0.5f;
 					}
-						if (Ray_cast.levell != 18 && Ray_cast.levell != 19) {
+						if (Ray_cast.levell != 15 && Ray_cast.levell != 18 && Ray_cast.levell != 19) {
 							init_speed = en_Powers.onion_speed + 1;
 						}
 					break;

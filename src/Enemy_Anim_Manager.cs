@@ -12,6 +12,7 @@ public class Enemy_Anim_Manager : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Walk = false;
+		Reaction = false;
 		Attack = false;
 		Death = false;
 	}

@@ -41,13 +41,12 @@ public class Enemy_Egg : MonoBehaviour {
 	void Start(){
 		Timer_Bar.transform.LookAt (camera.transform.position);
 
-		// Start runs after the first OnEnable, so on first use the bar starts empty. Later
-		// re-enables set it to full width instead.
+		// The bar starts empty on first use; OnEnable empties it again for each later use.
 		reduce_bar.transform.localScale = new Vector3 (0f, 17.6889f, 1f);
 	}
 
 	void OnEnable(){
-		reduce_bar.transform.localScale = new Vector3 (2.576904f, 17.6889f, 1f);
+		reduce_bar.transform.localScale = new Vector3 (0f, 17.6889f, 1f);
 		once = false;
 	}
 	// Update is called once per frame
@@ -58,6 +57,12 @@ public class Enemy_Egg : MonoBehaviour {
 			once = true;
 			Instantiate (egg_blast, this.transform.position, this.transform.rotation);
 			curr_time = 0f;
+			// A pooled egg that hatches again makes a new mushroom while the one before is still
+			// in play; a killed one, back in its pool, is used again.
+			if (clone == null || clone.activeSelf) {
+				clone = Instantiate (Resources.Load ("(S)Mushroom2"), this.transform.position, this.transform.rotation) as GameObject;
+				clone.SetActive (false);
+			}
 			clone.GetComponent<Follow> ().enabled = true;
 			clone.GetComponent<S_Mush_AI> ().enabled = true;
 			clone.GetComponent<NavMeshAgent> ().enabled = true;

@@ -231,8 +231,9 @@ public class Enemy_HealthCount : MonoBehaviour {
 		}
 
 		//when the enemy has been shot enough times to kill it, play death animations, timer starts for death time
-		if (shot_count >= no_shots || Gobi_HealthReduse.transform.localScale.x <= 0) {
-			Gobi_HealthBar.gameObject.SetActive (false);
+		if (shot_count >= no_shots || (Gobi_HealthBar != null && Gobi_HealthReduse.transform.localScale.x <= 0)) {
+			if (Gobi_HealthBar != null)
+				Gobi_HealthBar.gameObject.SetActive (false);
 			gameObject.GetComponent <NavMeshAgent> ().speed = 0;
 			gameObject.GetComponent<BoxCollider> ().enabled = false;
 			gameObject.GetComponent <Animator> ().SetBool ("Reaction", false);

@@ -61,8 +61,8 @@ public class WayPathScript : MonoBehaviour {
         {
             onetime = true;
             // Only indices 0 to 3 are visited, so at most four waypoints are used however many
-            // exist.
-            if (i < 3)
+            // exist; with fewer, the last one found ends the route.
+            if (i < 3 && i < MyTarget.Count - 1)
             {
                 // Plays Attack for 3 seconds at each reached waypoint before walking on.
                 if (wait > 0)

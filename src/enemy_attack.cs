@@ -74,13 +74,13 @@ public class enemy_attack : MonoBehaviour
 				switch (PlayerPrefs.GetInt("level"))
 				{
 				case 18:
-					health_red = en_Powers.smush_Damage + 3f;
+					hlth_red += 3f;
 					break;
 				case 19:
-					health_red = en_Powers.smush_Damage + 3f;
+					hlth_red += 3f;
 					break;
 				case 21:
-					health_red = en_Powers.smush_Damage + 5f;
+					hlth_red += 5f;
 					break;
 				}
 			}

@@ -83,6 +83,7 @@ public abstract class FightScene : GameTest
         Gui.level_coins.AddComponent<UILabel>();
         Gui.oops_Expression.AddComponent<UITexture>();
         Gui.dullEffectBg.AddComponent<UITexture>();
+        Gui.Royel_Soldier.AddComponent<UITexture>();
         Gui.pause_butt.AddComponent<BoxCollider>();
         foreach (GameObject panel in new[] { Gui.weldone_page, Gui.oops_panel, Gui.TimeUp_Panel, Gui.weapenSelPage })
             panel.SetActive(false);
@@ -249,12 +250,41 @@ public class EnemyBehaviourTests : FightScene
         Level(2, 16);
         Assert.Equal(4.5f, Speed(Enemy<Enemy_AI>("Gobinater")), 3);
         Assert.Equal(3f, Speed(Enemy<Enemy_AI>("onion")), 3);
+        Level(2, 15);
+        Assert.Equal(2.5f, Speed(Enemy<Enemy_AI>("onion")), 3);
+        Level(2, 23);
+        Assert.Equal(4f, Speed(Enemy<Enemy_AI>("Gobinater")), 3);
+        Level(2, 21);
+        Spawn(Enemy<S_Mush_AI>("(S)Mushroom"), new Vector3(0, 0, 1)).GetComponent<melee_Attack>().attack();
+        Assert.Equal(100f - (3f + 5f + 2f), Ray_cast.health);
 
         Level(3, 1);
         Powers.gameObject.SendMessage("en_powers_survival", 5);
         Assert.Equal(2.9f, Speed(Enemy<Enemy_AI>("dl")), 3);
         Spawn(Enemy<Enemy_AI>("onion"), new Vector3(0, 0, 1)).GetComponent<melee_Attack>().attack();
         Assert.Equal(96f, Ray_cast.health);
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
+    public void AnEggUsedAgainHatchesANewMushroomWhileTheFirstStillFights()
+    {
+        Level(1, 3);
+        Resources.Register("(S)Mushroom2", Enemy<S_Mush_AI>("(S)Mushroom2"));
+        var egg = Wire(Make<Enemy_Egg>("Egg"));
+        egg.transform.position = new Vector3(0, 0, 20);
+        egg.gameObject.SetActive(true);
+        GameObject first = egg.clone;
+        PlayerLoop.Run(10.5f);
+        Assert.True(first.activeSelf, "hatched");
+        Assert.False(egg.gameObject.activeSelf);
+
+        egg.gameObject.SetActive(true);
+        PlayerLoop.Run(10.5f);
+        Assert.NotSame(first, egg.clone);
+        Assert.True(egg.clone.activeSelf);
+        Assert.True(first.activeSelf);
+        Assert.True(first.transform.position.z < 5f, "the first one stays at the player");
         Assert.Empty(PlayerLoop.Errors);
     }
 

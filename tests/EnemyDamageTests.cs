@@ -38,6 +38,23 @@ public class EnemyDamageTests : FightScene
     }
 
     [Fact]
+    public void AnEnemyWithoutAHealthBarDiesToo()
+    {
+        Level(1, 3);
+        Spawner.enemy_num = 1;
+        GameObject prefab = Enemy<Enemy_AI>("onion", 2);
+        var health = prefab.GetComponent<Enemy_HealthCount>();
+        health.Gobi_HealthBar = health.Gobi_HealthReduse = null;
+        GameObject onion = Spawn(prefab, new Vector3(0, 0, 8));
+        Shoot(onion);
+        Shoot(onion);
+        PlayerLoop.Run(1.2f);
+        Assert.Empty(PlayerLoop.Errors);
+        Assert.False(onion.activeSelf, "back in its pool");
+        Assert.Equal(1, Ray_cast.kills_count);
+    }
+
+    [Fact]
     public void OnABossLevelOnlyBigMushroomsCountAndTheLastOneWins()
     {
         Level(1, 10);
