@@ -17,9 +17,8 @@ public class Area_Spawn : MonoBehaviour {
 	{
 		continues = false;
 
-		// Outside world 3 this array holds ten null entries, and those nulls are added to the
-		// areas list below.
-		temp_areas = new GameObject[10];
+		// Outside world 3 this array stays empty, so no area is added to the list below.
+		temp_areas = new GameObject[0];
 
 		if (PlayerPrefs.GetInt ("World") == 3) 
 		{
@@ -37,6 +36,6 @@ public class Area_Spawn : MonoBehaviour {
 			areas.Add (temp_areas [i]);
 		}
 
-		areas.OrderBy (go => go.name).ToList ();
+		areas = areas.OrderBy (go => go.name).ToList ();
 	}
 }

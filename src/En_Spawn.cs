@@ -762,8 +762,7 @@ public class En_Spawn : MonoBehaviour
             {
               if (enemySpawn.pl2_count < enemySpawn.pl2_num - 1)
               {
-                // This branch counts against pl2_num but releases pool kind 3.
-                en_pool.en_inst(gameObject.transform, 3);
+                en_pool.en_inst(gameObject.transform, 2);
                 enemySpawn.pl2_count += 1;
                 gen_time = generation_time;
 

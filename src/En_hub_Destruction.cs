@@ -230,7 +230,7 @@ public class En_hub_Destruction : MonoBehaviour
                         if (Health_Reduce.transform.localScale.x > 0)
                         {
 
-                            rem_shot = rem_shot - (int)Col.gameObject.GetComponent<MoveFast2>().bullet_power;
+                            rem_shot = Mathf.Max(rem_shot - (int)Col.gameObject.GetComponent<MoveFast2>().bullet_power, 0);
                             // Integer product divided by no_shots; for example, with no_shots 10
                             // and rem_shot 4, 2.6 × 4 / 10 gives a width of 1.04.
                             scale_fac = (orig_scale * rem_shot) / no_shots;

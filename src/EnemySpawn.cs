@@ -747,18 +747,18 @@ public class EnemySpawn : MonoBehaviour {
 				// Gives 1 to 4, matching the four plant slots filled for these levels.
 				rand_gen = UnityEngine.Random.Range (1, 5);
 				if (timer >= gen_time) {
-						if (rand_gen == 1) {
+						if (rand_gen == 1 && enemySpawn.pl1_count < enemySpawn.pl1_num) {
 								Rigidbody rocketInstance = Instantiate (Plant1, this.transform.position, this.transform.rotation) as Rigidbody;
 								enemySpawn.pl1_count++;		
-						} else if (rand_gen == 2) {
+						} else if (rand_gen == 2 && enemySpawn.pl2_count < enemySpawn.pl2_num) {
 								Rigidbody rocketInstance = Instantiate (Plant2, this.transform.position, this.transform.rotation) as Rigidbody;	
 								enemySpawn.pl2_count++;
-						} else if (rand_gen == 3) {
+						} else if (rand_gen == 3 && enemySpawn.pl3_count < enemySpawn.pl3_num) {
 								Rigidbody rocketInstance = Instantiate (Plant3, this.transform.position, this.transform.rotation) as Rigidbody;
 								enemySpawn.pl3_count++;
-						} else if (rand_gen == 4) {
+						} else if (rand_gen == 4 && enemySpawn.pl4_count < enemySpawn.pl4_num) {
 								Rigidbody rocketInstance = Instantiate (Plant4, this.transform.position, this.transform.rotation) as Rigidbody;
-								enemySpawn.pl3_count++;
+								enemySpawn.pl4_count++;
 						}
 						timer = 0;
 				}

@@ -33,7 +33,7 @@ public class Enemy_BulletPool : MonoBehaviour {
 
 		// Every slot pl1 to pl4 must be set, since each one's gameObject name is read. A type in
 		// several slots is still pooled only once, because the slots are joined with "or".
-		if (en_pool.pl1.gameObject.name == "cj(Clone)" || en_pool.pl2.gameObject.name == "cj(Clone)" || en_pool.pl3.gameObject.name == "cj(Clone)" || en_pool.pl4.gameObject.name == "cj(Clone)") {
+		if (en_pool.pl1.gameObject.name == "cj" || en_pool.pl2.gameObject.name == "cj" || en_pool.pl3.gameObject.name == "cj" || en_pool.pl4.gameObject.name == "cj") {
 			gen_cj = true;
 			for (int cjPool = 0; cjPool < pool_count; cjPool++) {
 				
@@ -43,7 +43,7 @@ public class Enemy_BulletPool : MonoBehaviour {
 			}
 		}
 
-		if (en_pool.pl1.gameObject.name == "dl(Clone)" || en_pool.pl2.gameObject.name == "dl(Clone)" || en_pool.pl3.gameObject.name == "dl(Clone)" || en_pool.pl4.gameObject.name == "dl(Clone)") {
+		if (en_pool.pl1.gameObject.name == "dl" || en_pool.pl2.gameObject.name == "dl" || en_pool.pl3.gameObject.name == "dl" || en_pool.pl4.gameObject.name == "dl") {
 			gen_dl = true;
 			for (int dlPool = 0; dlPool < pool_count; dlPool++) {
 				GameObject clone = Instantiate (dl_bullet, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), this.transform.rotation)as GameObject;
@@ -52,7 +52,7 @@ public class Enemy_BulletPool : MonoBehaviour {
 			}
 		}
 
-		if (en_pool.pl1.gameObject.name == "corn(Clone)" || en_pool.pl2.gameObject.name == "corn(Clone)" || en_pool.pl3.gameObject.name == "corn(Clone)" || en_pool.pl4.gameObject.name == "corn(Clone)") {
+		if (en_pool.pl1.gameObject.name == "corn" || en_pool.pl2.gameObject.name == "corn" || en_pool.pl3.gameObject.name == "corn" || en_pool.pl4.gameObject.name == "corn") {
 			gen_corn = true;
 			for (int bigcornPool = 0; bigcornPool < pool_count; bigcornPool++) {
 				GameObject clone = Instantiate (corn_bullet, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), this.transform.rotation)as GameObject;
@@ -62,8 +62,7 @@ public class Enemy_BulletPool : MonoBehaviour {
 			}
 		}
 
-		// Only slot pl1 is checked for the big mushroom.
-		if (en_pool.pl1.gameObject.name == "(B)Mushroom(Clone)") {
+		if (en_pool.pl1.gameObject.name == "(B)Mushroom" || en_pool.pl2.gameObject.name == "(B)Mushroom" || en_pool.pl3.gameObject.name == "(B)Mushroom" || en_pool.pl4.gameObject.name == "(B)Mushroom") {
 			gen_BMush = true;
 			for (int BmushPool = 0; BmushPool < pool_count; BmushPool++) {
 				GameObject clone = Instantiate (BMush_bullet, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), this.transform.rotation)as GameObject;

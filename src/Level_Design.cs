@@ -508,13 +508,24 @@ public class Level_Design : MonoBehaviour {
 		totp3_29 = lvl19.total_pl3;
 		totp4_29 = lvl19.total_pl4;
 		
+		//Level 20------------------------------------------------	
+		plxx1 = lvl20.pl1;
+		plxx2 = lvl20.pl2;
+		plxx3 = lvl20.pl3;
+		plxx4 = lvl20.pl4;
+		
+		totp1_2X = lvl20.total_pl1;
+		totp2_2X = lvl20.total_pl2;
+		totp3_2X = lvl20.total_pl3;
+		totp4_2X = lvl20.total_pl4;
+		
 	}
 	
 	
 	
 	/// <summary>
-	/// Repeats the copy from Awake, so after Start the statics match the level components as they
-	/// are at that moment.
+	/// Repeats the copy from Awake for levels 1 to 19, so after Start their statics match the level
+	/// components as they are at that moment.
 	/// </summary>
 	void Start () {
 		//Level 1------------------------------------------------		

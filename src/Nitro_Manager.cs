@@ -97,10 +97,14 @@ public class Nitro_Manager : MonoBehaviour {
 
                     if (Ray_cast.levell == 16)
                     {
-                        // OverlapSphere can return nothing, and Random.Range(0, 0) gives 0, so
-                        // indexing would then throw. The same applies when no NT_ tagged objects
-                        // exist.
+                        // OverlapSphere can return nothing; the canister then waits for a later
+                        // frame with a collider in range. Indexing an empty nitro_pos would still
+                        // throw when no NT_ tagged objects exist.
                         spn_pos = Physics.OverlapSphere(Player_pos.transform.position, 12f, mask);
+                        if (spn_pos.Length == 0)
+                        {
+                            return;
+                        }
                         rand_pos = Random.Range(0, spn_pos.Length);
                         // The height comes from the player plus 2, so the canister appears above
                         // the ground at the chosen x and z.

@@ -32,10 +32,12 @@ public class SpawnHub_Manager : MonoBehaviour {
 	public Collider[] spn_pos;
 
 	void Awake(){
-		// Destroy only takes effect at frame end, so the rest of Awake still runs on the menu
-		// scene.
-		if(Application.loadedLevelName == "MenuPage")
+		// Destroy only takes effect at frame end, so Awake returns here on the menu scene, which
+		// has no player.
+		if(Application.loadedLevelName == "MenuPage") {
 			Destroy (this.gameObject);
+			return;
+		}
 
 		Player_pos = GameObject.FindGameObjectWithTag ("zombiePlayer").GetComponent<Transform> ();
 

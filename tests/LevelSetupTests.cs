@@ -192,6 +192,17 @@ public class LevelSetupTests : PlaySceneTest
     }
 
     [Fact]
+    public void TheTwentiethLevelsSpawnTableIsReadLikeTheOthers()
+    {
+        PlayerPrefs.SetInt("World", 2);
+        PlayerPrefs.SetInt("level", 20);
+        PlayerLoop.Build(() => Spawns(Levels(), 20, 6, (Prefab("(S)Mushroom"), 5), (Prefab("(B)Mushroom"), 1)));
+        PlayerLoop.Step();
+        Assert.Equal(("(S)Mushroom", "(B)Mushroom", 5, 1), (Level_Design.plxx1.name, Level_Design.plxx2.name, Level_Design.totp1_2X, Level_Design.totp2_2X));
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
     public void FirstRunStartsAtTheTutorialSpotWithTheDefaultPistolsAndNothingBought()
     {
         PlayerPrefs.SetInt("World", 1);

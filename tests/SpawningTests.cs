@@ -9,7 +9,7 @@ public class SpawningTests : PlaySceneTest
     Enemy_spwn_point counts;
     Transform[] points;
 
-    void Scene(int world, int level, bool spawner = true)
+    void Scene(int world, int level, bool spawner = true, GameObject inspectorSlots = null)
     {
         PlayerPrefs.SetInt("World", world);
         PlayerPrefs.SetInt("level", level);
@@ -28,6 +28,7 @@ public class SpawningTests : PlaySceneTest
             PlayerSide();
             enemies = Obj<Enemy_Pool>("EnemyPool");
             enemies.pool_en = 5;
+            enemies.pl3 = enemies.pl4 = inspectorSlots;
             Lists(enemies);
             counts = Obj<Enemy_spwn_point>("EnemySpawn");
             if (spawner)
@@ -135,6 +136,38 @@ public class SpawningTests : PlaySceneTest
         GameObject first = Out().Single();
         Assert.Equal(new Vector3(3f, 0f, 3f), first.transform.position);
         Assert.Equal(1, counts.pl1_count + counts.pl2_count);
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
+    public void OnAThreeKindLevelEachKindComesOutAgainstItsOwnQuota()
+    {
+        PlayerPrefs.SetInt("Tutorial", 1);
+        Scene(4, 18, false, Prefab("Gobinater"));
+        Assert.Equal(3, counts.diff_en);
+
+        StartClock();
+        PlayerLoop.Run(20f);
+        Assert.True(counts.pl2_count > 0);
+        Assert.Equal(counts.pl2_count, enemies.en_list2.Count(e => e.activeSelf));
+        Assert.Equal(counts.pl3_count, enemies.en_list3.Count(e => e.activeSelf));
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
+    public void BigMushroomsGetTheirBulletsPooledWhateverSlotTheyHave()
+    {
+        PlayerPrefs.SetInt("Tutorial", 1);
+        Scene(2, 20, false, Prefab("Gobinater"));
+        Enemy_BulletPool bullets = null;
+        PlayerLoop.Build(() =>
+        {
+            bullets = Obj<Enemy_BulletPool>("Enemy_BulletPool");
+            bullets.BMush_bullet = Prefab("BMush_Bullet");
+        });
+        PlayerLoop.Step();
+        Assert.Equal("(B)Mushroom", enemies.pl2.name);
+        Assert.Equal(50, bullets.BMush_bull.Count(b => b.name == "BMush_Bullet(Clone)" && !b.activeSelf));
         Assert.Empty(PlayerLoop.Errors);
     }
 }

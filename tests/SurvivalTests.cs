@@ -186,6 +186,16 @@ public class SurvivalTests : ModeSceneTest
     }
 
     [Fact]
+    public void OutsideSurvivalTheAreaSelectionStartsWithNoAreas()
+    {
+        Area_Spawn selection = null;
+        LoadLevel(1, 3, () => selection = Obj<Area_Spawn>("Area_Selection"));
+        PlayerLoop.Step();
+        Assert.Empty(selection.areas);
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
     public void TheWaveDebugStartBeginsAtTheChosenWaveAtItsMarker()
     {
         debugWave = 4;
