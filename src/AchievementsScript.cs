@@ -208,9 +208,8 @@ public class AchievementsScript : MonoBehaviour {
 
 		if (!AchivmntsSubmit_Status [5]) {
 			if (!Achievements [5]) {
-				// Both parts must hold separately: 10 minutes with 0 seconds fails, while 11
-				// minutes with 5 seconds passes.
-				if (PlayerPrefs.GetInt ("minutes_gameover") >= 10 && PlayerPrefs.GetInt ("seconds_gameover") >= 1) {
+				// Any stored best of 10 minutes or more passes, e.g. 10:00 or 11:05.
+				if (PlayerPrefs.GetInt ("minutes_gameover") >= 10) {
 					SubmitAchivment (5);
 				}
 			} else {

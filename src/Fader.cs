@@ -14,6 +14,7 @@ public class Fader : MonoBehaviour {
     public string loadlevelname;
     public bool isFadeIn;
     public int loadLevel;
+    bool loadRequested;
    /// <summary>
    /// Static, so every Fader shares one alpha value, and the audio volume follows it.
    /// </summary>
@@ -36,11 +37,12 @@ public class Fader : MonoBehaviour {
             return;
 
         GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
-        // A new 1x1 texture is created on every GUI call and is never destroyed.
+        // A new 1x1 texture is created on every GUI call and destroyed once drawn.
         Texture2D texture = new Texture2D(1, 1);
         texture.SetPixel(0, 0, fadecolor);
         texture.Apply();
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), texture);
+        Destroy(texture);
         if (isFadeIn == true) 
         {
             // Lerps toward -0.1 and 2 rather than toward 0 and 1, so alpha actually crosses 0 and
@@ -52,11 +54,12 @@ public class Fader : MonoBehaviour {
           
             alpha = Mathf.Lerp(alpha, 2f, fadeDamp * Time.deltaTime);
         }
-        if (alpha >= 1f && !isFadeIn)
+        if (alpha >= 1f && !isFadeIn && !loadRequested)
         {
+            loadRequested = true;
             Handheld.StartActivityIndicator();
             // DontDestroyOnLoad keeps this object across the load so it can fade in. The load
-            // repeats on each GUI call while alpha stays at or above 1.
+            // is requested once, though alpha stays at or above 1 until the new scene is in.
             Application.LoadLevel(loadLevel);
             DontDestroyOnLoad(this.gameObject);    
         }

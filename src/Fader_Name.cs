@@ -14,6 +14,7 @@ public class Fader_Name : MonoBehaviour {
     public string loadlevelname;
     public bool isFadeIn;
     public int loadLevel;
+    bool loadRequested;
    /// <summary>
    /// This static alpha is separate from Fader's, but both scripts write AudioListener.volume, so
    /// whichever updates last sets the volume.
@@ -44,6 +45,7 @@ public class Fader_Name : MonoBehaviour {
         texture.SetPixel(0, 0, fadecolor);
         texture.Apply();
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), texture);
+        Destroy(texture);
         if (isFadeIn == true) 
         {
             // Fade-in ignores fadeDamp and always uses 0.3, so it is slower than most fade-outs.
@@ -55,8 +57,9 @@ public class Fader_Name : MonoBehaviour {
             // Target 1.1 lets alpha pass 1 so the scene load below triggers.
             alpha = Mathf.Lerp(alpha, 1.1f, fadeDamp * Time.deltaTime);
         }
-        if (alpha >= 1f && !isFadeIn)
+        if (alpha >= 1f && !isFadeIn && !loadRequested)
         {
+            loadRequested = true;
             Handheld.StartActivityIndicator();
             // The empty-string concatenation turns loadlevelname into a string, and a null name
             // becomes empty.

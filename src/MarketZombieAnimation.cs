@@ -68,6 +68,7 @@ public class MarketZombieAnimation : MonoBehaviour {
 				} else if (PlayerPrefs.GetInt ("Weapen_Equip1") == 1) {
 					DualWeapen.SetActive (false);
 					ZombieAnimation.SetBool ("PhotonGun", true);
+					ZombieAnimation.SetBool ("Blaster&Laser", false);
 					ZombieAnimation.SetBool ("dualGun", false);
 					ZombieAnimation.SetBool ("Idle", false);
 

@@ -155,6 +155,7 @@ public class MenuPage_Script : MonoBehaviour
 
 
         PlayerPrefs.SetInt("gamePlay_levelInfo", 0);
+        GoogleBut_StatChange();
 
 
         level_selection_pressed = false;

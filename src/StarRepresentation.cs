@@ -404,14 +404,13 @@ public class StarRepresentation : MonoBehaviour {
 								Star3Lable.text = "1:30";
 						}
 						if (level == 29) {
-								Star1Lable.text = "0:50";
-								Star2Lable.text = "1:10";
+								Star1Lable.text = "1:10";
+								Star2Lable.text = "1:35";
 								Star3Lable.text = "1:45";
 						}
 
 						// Timer_Player.sec_in_Int is compared in seconds, so ZTimeStar3 90 matches
-						// the "1:30" label; level 29 uses 70/95/105 while its labels show
-						// 0:50/1:10/1:45.
+						// the "1:30" label, and level 29's 70/95/105 match 1:10/1:35/1:45.
 						if (Timer_Player.sec_in_Int >= PlayerPrefs.GetInt ("ZTimeStar3")) {
 								if (PlayerPrefs.GetInt ("levelstar" + level) < 3) {
 										PlayerPrefs.SetInt ("levelstar" + level, 3);
@@ -614,20 +613,20 @@ public class StarRepresentation : MonoBehaviour {
 		}
 	
 				
-				// Checked every frame, even before the level ends; the stored Achievment flags
-				// stop repeat calls once AchievementsScript sets them.
+				// Checked every frame once the level ends; the stored Achievment flags stop
+				// repeat calls once AchievementsScript sets them.
 				if (PlayerPrefs.GetInt ("levelstar7") == 3 && PlayerPrefs.GetInt ("levelstar15") == 3) {
 						if (PlayerPrefs.GetInt ("levelstar7") == 3 && PlayerPrefs.GetInt ("levelstar15") == 3 && PlayerPrefs.GetInt ("levelstar23") == 3 && PlayerPrefs.GetInt ("Achievment16") == 0) {
 								AchievementsScript.Instance.AllAchivCall();
 								
 						}
 				}
-	// Needs 3 stars on all 30 levels, including 10, 20 and 30.
+	// Needs 3 stars on every level that awards stars, so the boss levels 10, 20 and 30 are left out.
 	if (PlayerPrefs.GetInt ("Achievment32") == 0 && PlayerPrefs.GetInt ("levelstar1") == 3 && PlayerPrefs.GetInt ("levelstar2") == 3 && PlayerPrefs.GetInt ("levelstar3") == 3 && PlayerPrefs.GetInt ("levelstar4") == 3 && PlayerPrefs.GetInt ("levelstar5") == 3 && PlayerPrefs.GetInt ("levelstar6") == 3 &&
-	    PlayerPrefs.GetInt ("levelstar7") == 3 && PlayerPrefs.GetInt ("levelstar8") == 3 && PlayerPrefs.GetInt ("levelstar9") == 3 && PlayerPrefs.GetInt ("levelstar10") == 3 && PlayerPrefs.GetInt ("levelstar11") == 3 && PlayerPrefs.GetInt ("levelstar12") == 3 &&
+	    PlayerPrefs.GetInt ("levelstar7") == 3 && PlayerPrefs.GetInt ("levelstar8") == 3 && PlayerPrefs.GetInt ("levelstar9") == 3 && PlayerPrefs.GetInt ("levelstar11") == 3 && PlayerPrefs.GetInt ("levelstar12") == 3 &&
 	    PlayerPrefs.GetInt ("levelstar13") == 3 && PlayerPrefs.GetInt ("levelstar14") == 3 && PlayerPrefs.GetInt ("levelstar15") == 3 && PlayerPrefs.GetInt ("levelstar16") == 3 && PlayerPrefs.GetInt ("levelstar17") == 3 && PlayerPrefs.GetInt ("levelstar18") == 3 &&
-	    PlayerPrefs.GetInt ("levelstar19") == 3 && PlayerPrefs.GetInt ("levelstar20") == 3 && PlayerPrefs.GetInt ("levelstar21") == 3 && PlayerPrefs.GetInt ("levelstar22") == 3 && PlayerPrefs.GetInt ("levelstar23") == 3 && PlayerPrefs.GetInt ("levelstar24") == 3 &&
-	    PlayerPrefs.GetInt ("levelstar25") == 3 && PlayerPrefs.GetInt ("levelstar26") == 3 && PlayerPrefs.GetInt ("levelstar27") == 3 && PlayerPrefs.GetInt ("levelstar28") == 3 && PlayerPrefs.GetInt ("levelstar29") == 3 && PlayerPrefs.GetInt ("levelstar30") == 3) {
+	    PlayerPrefs.GetInt ("levelstar19") == 3 && PlayerPrefs.GetInt ("levelstar21") == 3 && PlayerPrefs.GetInt ("levelstar22") == 3 && PlayerPrefs.GetInt ("levelstar23") == 3 && PlayerPrefs.GetInt ("levelstar24") == 3 &&
+	    PlayerPrefs.GetInt ("levelstar25") == 3 && PlayerPrefs.GetInt ("levelstar26") == 3 && PlayerPrefs.GetInt ("levelstar27") == 3 && PlayerPrefs.GetInt ("levelstar28") == 3 && PlayerPrefs.GetInt ("levelstar29") == 3) {
 
 			AchievementsScript.Instance.AllAchivCall ();
 		}

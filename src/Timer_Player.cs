@@ -342,11 +342,11 @@ public class Timer_Player : MonoBehaviour
 					Game_Timer.GetComponent<UILabel> ().text = Hours + ":0" + minutes + ":0" + (int)seconds;
 					timer_gameover_page.text = Hours + ":0" + minutes + ":0" + (int)seconds;
 				} else if (Hours >= 10 && minutes >= 10 && seconds < 10.0f) {
-					Game_Timer.GetComponent<UILabel> ().text = Hours + ":0" + minutes + ":0" + (int)seconds;
+					Game_Timer.GetComponent<UILabel> ().text = Hours + ":" + minutes + ":0" + (int)seconds;
 					timer_gameover_page.text = Hours + ":" + minutes + ":0" + (int)seconds;
 				} else if (Hours >= 10 && minutes < 10 && seconds >= 10.0f) {
 					Game_Timer.GetComponent<UILabel> ().text = Hours + ":0" + minutes + ":" + (int)seconds;
-					timer_gameover_page.text = Hours + "0" + minutes + ":" + (int)seconds;
+					timer_gameover_page.text = Hours + ":0" + minutes + ":" + (int)seconds;
 				} else if (Hours >= 10 && minutes >= 10 && seconds >= 10.0f) {
 					Game_Timer.GetComponent<UILabel> ().text = Hours + ":" + minutes + ":" + (int)seconds;
 					timer_gameover_page.text = Hours + ":" + minutes + ":" + (int)seconds;
@@ -366,12 +366,13 @@ public class Timer_Player : MonoBehaviour
 								PlayerPrefs.SetInt ("seconds_gameover", (int)seconds);
 							}
 						} else {
-							// At 60 seconds the minute rolls over. The stored best seconds are
-							// reset to 0 so that tracking of the new minute starts fresh.
+							// At 60 seconds the minute rolls over. When the run passes the stored
+							// best minute, the stored best seconds are reset to 0 so that tracking
+							// of the new minute starts fresh; a longer stored best is kept.
 							minutes = minutes + 1;
 							seconds = 0.0f;
-							PlayerPrefs.SetInt ("seconds_gameover", 0);
 							if (PlayerPrefs.GetInt ("minutes_gameover") < minutes) {
+								PlayerPrefs.SetInt ("seconds_gameover", 0);
 								PlayerPrefs.SetInt ("minutes_gameover", minutes);
 							}
 
@@ -394,7 +395,7 @@ public class Timer_Player : MonoBehaviour
 
 
 					// once_achieve limits this check to one call per scene.
-					if (PlayerPrefs.GetInt ("minutes_gameover") >= 10 && PlayerPrefs.GetInt ("seconds_gameover") >= 1 && PlayerPrefs.GetInt ("Achievment5") == 0 && once_achieve == false) {
+					if (PlayerPrefs.GetInt ("minutes_gameover") >= 10 && PlayerPrefs.GetInt ("Achievment5") == 0 && once_achieve == false) {
 						AchievementsScript.Instance.AllAchivCall ();
 						once_achieve = true;
 					}

@@ -1583,7 +1583,7 @@ public class gamePlayGui_Script : MonoBehaviour
             sametimer = 0;
             GiveUp.GetComponent<UISprite>().fillAmount = 1f;
             SecondCam.transform.position = Vector3.Lerp(SecondCam.transform.position, maincam.transform.position, Time.deltaTime * 10f);
-            SecondCam.transform.localEulerAngles = new Vector3(maincam.localRotation.x, maincam.localRotation.y, maincam.localRotation.z);
+            SecondCam.transform.localEulerAngles = maincam.localEulerAngles;
             SecondCam.SetActive(false);
             PauseScr.z_time = 1f;
             En_Spawn.stop_time = false;
@@ -2735,7 +2735,7 @@ public class gamePlayGui_Script : MonoBehaviour
             sametimer = 0;
             GiveUp.GetComponent<UISprite>().fillAmount = 1f;
             SecondCam.transform.position = Vector3.Lerp(SecondCam.transform.position, maincam.transform.position, Time.deltaTime * 10f);
-            SecondCam.transform.localEulerAngles = new Vector3(maincam.localRotation.x, maincam.localRotation.y, maincam.localRotation.z);
+            SecondCam.transform.localEulerAngles = maincam.localEulerAngles;
             SecondCam.SetActive(false);
             PauseScr.z_time = 1f;
             En_Spawn.stop_time = false;

@@ -394,6 +394,7 @@ public class inappPageScript : MonoBehaviour {
 				else
 				{
 					weapen_equip_butt.SetActive (true);
+					weapen_equip_butt.GetComponent<UISprite> ().spriteName = "EQUIP-NORMAL";
 					equiped_butt.SetActive (false);
 				}
 			}

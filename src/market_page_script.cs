@@ -212,8 +212,7 @@ public class market_page_script : MonoBehaviour {
 			}
 			else if(PlayerPrefs.GetInt("Upgrade_purchased" + upgrade_itemClick.upgrade_BuyIndex) == 0 ){
 				
-				// Not enough coins for an unbought item switches to the coin market tab. If the
-				// item is already bought the flag stays set and this block runs again each frame.
+				// Not enough coins for an unbought item switches to the coin market tab.
 				market_pressed = true;
 				Upgrade_pressed = false;
 			     buy_pressed = false;
@@ -221,9 +220,10 @@ public class market_page_script : MonoBehaviour {
 				
 			}
 			// Saves upgrade data and refreshes the item views after every attempt, whether it
-			// succeeded or not.
+			// succeeded or not; a press on an item already bought ends here too.
 			CloudSave.Instance.EncryptUpgradeData();
 			upgrade_unlock();
+			buy_pressed = false;
 		}
 		
 	}

@@ -102,6 +102,20 @@ public class LevelEndTests : FightScene
     }
 
     [Fact]
+    public void ThreeStarsOnEveryLevelThatAwardsStarsUnlockTheStarAchievement()
+    {
+        for (int i = 1; i < 30; i++) if (i % 10 != 0) PlayerPrefs.SetInt("levelstar" + i, 3);
+        foreach (string key in new[] { "starHealth9", "starCoin9", "starTime9", "Achievment0", "Achievment16", "Achievment38" }) PlayerPrefs.SetInt(key, 1);
+        Obj<AchievementsScript>("Achievements");
+        Wire(Obj<ZombieLittle_PlayService>("PlayService"));
+        Level(2, 9, 1);
+        Win();
+        Assert.Equal(3, PlayerPrefs.GetInt("levelstar9"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Achievment32"));
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
     public void WinningLevelNineUnlocksTheBossLevelOnlyWithEnoughStars()
     {
         for (int i = 1; i <= 8; i++) PlayerPrefs.SetInt("levelstar" + i, 3);

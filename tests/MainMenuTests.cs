@@ -146,6 +146,20 @@ public class MainMenuTests : MenuPageTest
     }
 
     [Fact]
+    public void TheOneTimeAchievementResetStaysHiddenAfterARestart()
+    {
+        Wire(Obj<ZombieLittle_PlayService>("PlayService"));
+        LoadMenu();
+        Assert.True(menu.ResetGoogleButt.activeSelf);
+        menu.ResetGoogle();
+        Assert.False(menu.ResetGoogleButt.activeSelf);
+
+        LoadMenu();
+        Assert.False(menu.ResetGoogleButt.activeSelf, "the reset is offered once");
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
     public void WorldAndLevelAnimatorsFollowTheButtonsAndTheBackKey()
     {
         Scenes.Register(false);

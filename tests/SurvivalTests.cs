@@ -137,6 +137,8 @@ public class SurvivalTests : ModeSceneTest
     {
         PlayerPrefs.SetInt("GameOver_BestScore1", 3);
         Start(3000);
+        Transform main = GameObject.Find("Main Camera").transform;
+        main.localEulerAngles = new Vector3(40f, 30f, 0f);
         PlayerLoop.Run(5f);
 
         Ray_cast.health = 0f;
@@ -152,6 +154,7 @@ public class SurvivalTests : ModeSceneTest
         Assert.Equal(2000, PlayerPrefs.GetInt("AllCoins"));
         Assert.Equal(1f, PauseScr.z_time);
         Assert.False(gui.Save_Me_Pages.activeSelf);
+        Assert.True(Quaternion.Angle(gui.SecondCam.transform.localRotation, main.localRotation) < 0.1f, "the death camera takes the main camera's angles");
 
         PlayerLoop.Run(2f);
         Ray_cast.health = 0f;
@@ -163,10 +166,12 @@ public class SurvivalTests : ModeSceneTest
         Assert.True(Ray_cast.dead);
         Assert.Equal(2000, PlayerPrefs.GetInt("AllCoins"));
 
+        main.localEulerAngles = new Vector3(20f, 60f, 0f);
         Heyzap.HZIncentivizedAd.MakeAvailable(true);
         gui.watchVideo();
         PlayerLoop.Run(0.5f);
         Assert.False(Ray_cast.dead);
+        Assert.True(Quaternion.Angle(gui.SecondCam.transform.localRotation, main.localRotation) < 0.1f, "so does it after a video revive");
         Assert.Equal(100f, Ray_cast.health);
         Assert.Equal(2000, PlayerPrefs.GetInt("AllCoins"));
 
@@ -182,6 +187,18 @@ public class SurvivalTests : ModeSceneTest
         Assert.Equal(StarBoy.Level_score, PlayerPrefs.GetInt("GameOver_BestScore1"));
         Assert.Equal("" + StarBoy.Level_score, gui.gameover_bestScore.text);
         Assert.True(clock.SubmitScoreAnim.GetBool("SubmitScorePage"));
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
+    public void ALongerStoredBestTimeOutlastsTheRunsMinutes()
+    {
+        PlayerPrefs.SetInt("minutes_gameover", 5);
+        PlayerPrefs.SetInt("seconds_gameover", 30);
+        Start(500);
+        PlayerLoop.Run(70f, 0.25f);
+        Assert.Equal(1, Timer_Player.minutes);
+        Assert.Equal((5, 30), (PlayerPrefs.GetInt("minutes_gameover"), PlayerPrefs.GetInt("seconds_gameover")));
         Assert.Empty(PlayerLoop.Errors);
     }
 

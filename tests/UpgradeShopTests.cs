@@ -117,6 +117,20 @@ public class UpgradeShopTests : GameTest
     }
 
     [Fact]
+    public void BuyOnAnItemAlreadyBoughtIsHandledOnce()
+    {
+        GooglePlayConnection.SignInAllowed = true;
+        GooglePlayConnection.Instance.Connect();
+        Open(20000);
+        Buy(2);
+        Buy(2);
+        Assert.Equal(17000, PlayerPrefs.GetInt("AllCoins"));
+        PlayerPrefs.SetInt("Cloud_Save", 0); // the menu's cloud save went through
+        PlayerLoop.Step();
+        Assert.Equal(0, PlayerPrefs.GetInt("Cloud_Save"));
+    }
+
+    [Fact]
     public void EquipKeepsOneUpgradeOfOneToFourAndOneCostumeAndTheLastCostumeClearsTheUpgrades()
     {
         Open(0);
