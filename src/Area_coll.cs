@@ -546,12 +546,14 @@ public class Area_coll : MonoBehaviour
 					// gaterefs1 only if it is within about 40 units (4 s times 10).
 					camerasecond.transform.position = Vector3.MoveTowards(camerasecond.transform.position, gaterefs1.transform.position, Time.deltaTime * 10f);
 					camerasecond.transform.LookAt(lookatgate1);
-					// The pan re-arms this flag on every frame, and the next block clears it when
-					// it plays. The gate sound is therefore restarted each frame of the pan while
-					// sound effects are on (status 0).
-					OneTimeGateSound = true;
+					// The flag is armed on the pan's first frame only (the timer was at or below
+					// 1 s before this frame's step), and the next block clears it when it plays.
+					// The gate sound therefore plays once per pan while sound effects are on
+					// (status 0).
+					OneTimeGateSound = camstoptimer - Time.deltaTime <= 1f;
 				}
-				// When sfx_Pressed_Status is not 0 the flag stays set and no sound plays.
+				// When sfx_Pressed_Status is not 0 no sound plays, and the next pan frame clears
+				// the flag.
 				if (OneTimeGateSound && gamePlayGui_Script.instance.sfx_Pressed_Status == 0)
 				{
 					wooden_gate1.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
@@ -568,7 +570,7 @@ public class Area_coll : MonoBehaviour
 				if (camstoptimer > 8f)
 				{
 					nGUI_Camera.gameObject.GetComponent<Camera>().enabled = true;
-					camerasecond.transform.position = Vector3.Slerp(camerasecond.transform.position, maincam.transform.position, Time.deltaTime * 2f);
+					camerasecond.transform.position = Vector3.Lerp(camerasecond.transform.position, maincam.transform.position, Time.deltaTime * 2f);
 					camerasecond.localEulerAngles = new Vector3(maincam.transform.localRotation.x, maincam.transform.localRotation.y, maincam.transform.localRotation.z);
 				}
 				// From 9 s the countdown texture fades by 0.006 alpha per frame. At 60 fps a full
@@ -760,7 +762,7 @@ public class Area_coll : MonoBehaviour
 					zombie_anim.SetBool("ZDIdle", true);
 					camerasecond.transform.position = Vector3.MoveTowards(camerasecond.transform.position, gaterefs2.transform.position, Time.deltaTime * 12f);
 					camerasecond.transform.LookAt(lookatgate2);
-					OneTimeGateSound = true;
+					OneTimeGateSound = camstoptimer1 - Time.deltaTime <= 1f;
 				}
 				if (OneTimeGateSound && gamePlayGui_Script.instance.sfx_Pressed_Status == 0)
 				{
@@ -942,7 +944,7 @@ public class Area_coll : MonoBehaviour
 					zombie_anim.SetBool("ZDIdle", true);
 					camerasecond.transform.position = Vector3.MoveTowards(camerasecond.transform.position, gaterefs3.transform.position, Time.deltaTime * 10f);
 					camerasecond.transform.LookAt(lookatgate3);
-					OneTimeGateSound = true;
+					OneTimeGateSound = camstoptimer2 - Time.deltaTime <= 1f;
 				}
 				if (OneTimeGateSound && gamePlayGui_Script.instance.sfx_Pressed_Status == 0)
 				{
@@ -1116,7 +1118,7 @@ public class Area_coll : MonoBehaviour
 					zombie_anim.SetBool("ZDIdle", true);
 					camerasecond.transform.position = Vector3.MoveTowards(camerasecond.transform.position, gaterefs4.transform.position, Time.deltaTime * 10f);
 					camerasecond.transform.LookAt(lookatgate4);
-					OneTimeGateSound = true;
+					OneTimeGateSound = camstoptimer3 - Time.deltaTime <= 1f;
 				}
 				if (OneTimeGateSound && gamePlayGui_Script.instance.sfx_Pressed_Status == 0)
 				{
@@ -1169,8 +1171,7 @@ public class Area_coll : MonoBehaviour
 					gameovertimer3 = 0f;
 					GamePlayGUI.ScoreUpdate();
 				}
-				// Unlike the other areas, this check does not look at IsBack.
-				if (gateCloseTimer > 4f && !gamePlayGui_Script.IsSave)
+				if (gateCloseTimer > 4f && !gamePlayGui_Script.IsSave && !gamePlayGui_Script.IsBack)
 				{
 					zombie_anim.SetBool("ZBShoot", false);
 					zombie_anim.SetBool("ZBwalkShoot", false);
@@ -1288,7 +1289,7 @@ public class Area_coll : MonoBehaviour
 					// The slowest pan, at 8 units per second.
 					camerasecond.transform.position = Vector3.MoveTowards(camerasecond.transform.position, gaterefs5.transform.position, Time.deltaTime * 8f);
 					camerasecond.transform.LookAt(lookatgate5);
-					OneTimeGateSound = true;
+					OneTimeGateSound = camstoptimer4 - Time.deltaTime <= 1f;
 				}
 				if (OneTimeGateSound && gamePlayGui_Script.instance.sfx_Pressed_Status == 0)
 				{
@@ -1417,8 +1418,6 @@ public class Area_coll : MonoBehaviour
 				sec_cam = false;
 				isonetime4 = false;
 				wooden_gate6.transform.rotation = Quaternion.Lerp(wooden_gate6.transform.rotation, Rto6.transform.rotation, Time.deltaTime * 50f);
-				// In this area every later phase is nested in the wave check. Nothing after the
-				// wave check runs, including the countdown and time-up, once wavecount leaves 18.
 				if (wavecount == 18)
 				{
 					GamePlayGUI.IsExitForSurvive = true;
@@ -1440,139 +1439,139 @@ public class Area_coll : MonoBehaviour
 						enemy_span_pos[10].GetComponent<En_Spawn>().enabled = false;
 						camstoptimer5 += Time.deltaTime;
 					}
-					if (camstoptimer5 > 1f && camstoptimer5 < 5f && iacam6)
+				}
+				if (camstoptimer5 > 1f && camstoptimer5 < 5f && iacam6)
+				{
+					PauseScr.chara_control = 0f;
+					zombie_anim.SetBool("ZBShoot", false);
+					zombie_anim.SetBool("ZBwalkShoot", false);
+					zombie_anim.SetBool("ZDwalk", false);
+					zombie_anim.SetBool("ZDwalkShoot", false);
+					zombie_anim.SetBool("ZDShoot", false);
+					zombie_anim.SetBool("ZHitAttack1", false);
+					zombie_anim.SetBool("ZHitAttack2", false);
+					zombie_anim.SetBool("ZHitAttack3", false);
+					zombie_anim.SetBool("ZDeath", false);
+					zombie_anim.SetBool("ZDReloadGun", false);
+					zombie_anim.SetBool("ZDReloadWalk", false);
+					zombie_anim.SetBool("ZD_Right_WalkShoot", false);
+					zombie_anim.SetBool("ZD_Left_WalkShoot", false);
+					zombie_anim.SetBool("ZD_Left_WalkReload", false);
+					zombie_anim.SetBool("ZD_Right_WalkReload", false);
+					zombie_anim.SetBool("ZCeleb", false);
+					zombie_anim.SetBool("ZDIdle", true);
+					camerasecond.transform.position = Vector3.MoveTowards(camerasecond.transform.position, gaterefs2.transform.position, Time.deltaTime * 12f);
+					camerasecond.transform.LookAt(lookatgate2);
+					OneTimeGateSound = camstoptimer5 - Time.deltaTime <= 1f;
+				}
+				if (OneTimeGateSound && gamePlayGui_Script.instance.sfx_Pressed_Status == 0)
+				{
+					wooden_gate2.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
+					OneTimeGateSound = false;
+				}
+				if (camstoptimer5 > 5f && camstoptimer5 < 8f && isgate5)
+				{
+					wooden_gate2.transform.rotation = Quaternion.Slerp(wooden_gate2.rotation, to2.rotation, Time.deltaTime * 2f);
+					wooden_gate21.transform.rotation = Quaternion.Slerp(wooden_gate21.rotation, to21.rotation, Time.deltaTime * 2f);
+				}
+				// The hand-back starts at 9 s, a second later than in area 1, which gives the
+				// double gate its full 5-8 s swing.
+				if (camstoptimer5 > 9f)
+				{
+					nGUI_Camera.gameObject.GetComponent<Camera>().enabled = true;
+					camerasecond.transform.position = Vector3.Lerp(camerasecond.transform.position, maincam.transform.position, Time.deltaTime * 2f);
+					camerasecond.localEulerAngles = new Vector3(maincam.transform.localRotation.x, maincam.transform.localRotation.y, maincam.transform.localRotation.z);
+				}
+				if (camstoptimer5 > 11f)
+				{
+					survival.IsheathTime = false;
+					maincam.gameObject.GetComponent<Camera>().enabled = true;
+					camerasecond.gameObject.SetActive(false);
+					sec_cam = false;
+				}
+				if (camstoptimer5 > 12f)
+				{
+					isonetime5 = true;
+					camstoptimer5 = 12f;
+				}
+				if (isonetime5 && !GamePlayGUI.isStopTimer && !GamePlayGUI.ExitLevelPressed && !gamePlayGui_Script.IsSave)
+				{
+					head_arrow.gameObject.SetActive(true);
+					head_arrow.transform.LookAt(lookatgate2);
+					GateArrowAnim1.SetActive(true);
+					GateArrowAnim1.GetComponent<Animation>().Play();
+					iacam6 = false;
+					PauseScr.chara_control = 1f;
+					En_Spawn.stop_time = false;
+					GamePlayGUI.IsExitForSurvive = false;
+					gameoverlabel5.GetComponent<UILabel>().enabled = true;
+					maincam.gameObject.GetComponent<Camera>().enabled = true;
+					camerasecond.gameObject.SetActive(false);
+					gameovertimer5 -= Time.deltaTime;
+					gameoverlabel5.GetComponent<UILabel>().text = string.Empty + (int)gameovertimer5;
+				}
+				if (gameovertimer5 < 0f)
+				{
+					gateCloseTimer += Time.deltaTime;
+					wooden_gate2.localEulerAngles = new Vector3(0f, 98f, 0f);
+					wooden_gate21.localEulerAngles = new Vector3(0f, 98f, 0f);
+					gameoverlabel5.GetComponent<UILabel>().text = string.Empty;
+					gameovertimer5 = 0f;
+					GamePlayGUI.ScoreUpdate();
+				}
+				if (gateCloseTimer > 6f && !gamePlayGui_Script.IsSave && !gamePlayGui_Script.IsBack)
+				{
+					zombie_anim.SetBool("ZBShoot", false);
+					zombie_anim.SetBool("ZBwalkShoot", false);
+					zombie_anim.SetBool("ZDwalk", false);
+					zombie_anim.SetBool("ZDwalkShoot", false);
+					zombie_anim.SetBool("ZDShoot", false);
+					zombie_anim.SetBool("ZHitAttack1", false);
+					zombie_anim.SetBool("ZHitAttack2", false);
+					zombie_anim.SetBool("ZHitAttack3", false);
+					zombie_anim.SetBool("ZDeath", false);
+					zombie_anim.SetBool("ZDReloadGun", false);
+					zombie_anim.SetBool("ZDReloadWalk", false);
+					zombie_anim.SetBool("ZD_Right_WalkShoot", false);
+					zombie_anim.SetBool("ZD_Left_WalkShoot", false);
+					zombie_anim.SetBool("ZD_Left_WalkReload", false);
+					zombie_anim.SetBool("ZD_Right_WalkReload", false);
+					zombie_anim.SetBool("ZCeleb", false);
+					zombie_anim.SetBool("ZDIdle", true);
+					Ray_cast.survival_timeup = true;
+					gamePlayGui_Script.instance.oneTimeFB = true;
+					survival.timer5 = 1300f;
+					GamePlayGUI.Survival_gameoverpageTitle.text = "TIME UP";
+					gameoverpage.SetActive(true);
+					gameoverpage.GetComponent<UITexture>().mainTexture = TimeUpGameovertexture;
+					gameoverpage.GetComponent<UITexture>().depth = 6;
+					gameoverpage.transform.localPosition = Vector3.Lerp(gameoverpage.transform.localPosition, new Vector3(0f, 60f, 0f), 5f * Time.deltaTime);
+					if (gamePlayGui_Script.instance.oneTimeFB)
 					{
-						PauseScr.chara_control = 0f;
-						zombie_anim.SetBool("ZBShoot", false);
-						zombie_anim.SetBool("ZBwalkShoot", false);
-						zombie_anim.SetBool("ZDwalk", false);
-						zombie_anim.SetBool("ZDwalkShoot", false);
-						zombie_anim.SetBool("ZDShoot", false);
-						zombie_anim.SetBool("ZHitAttack1", false);
-						zombie_anim.SetBool("ZHitAttack2", false);
-						zombie_anim.SetBool("ZHitAttack3", false);
-						zombie_anim.SetBool("ZDeath", false);
-						zombie_anim.SetBool("ZDReloadGun", false);
-						zombie_anim.SetBool("ZDReloadWalk", false);
-						zombie_anim.SetBool("ZD_Right_WalkShoot", false);
-						zombie_anim.SetBool("ZD_Left_WalkShoot", false);
-						zombie_anim.SetBool("ZD_Left_WalkReload", false);
-						zombie_anim.SetBool("ZD_Right_WalkReload", false);
-						zombie_anim.SetBool("ZCeleb", false);
-						zombie_anim.SetBool("ZDIdle", true);
-						camerasecond.transform.position = Vector3.MoveTowards(camerasecond.transform.position, gaterefs2.transform.position, Time.deltaTime * 12f);
-						camerasecond.transform.LookAt(lookatgate2);
-						OneTimeGateSound = true;
+						gamePlayGui_Script.instance.FbShare = true;
+						gamePlayGui_Script.instance.oneTimeFB = false;
 					}
-					if (OneTimeGateSound && gamePlayGui_Script.instance.sfx_Pressed_Status == 0)
+					if (!gamePlayGui_Script.IsOneTimBest)
 					{
-						wooden_gate2.GetComponent<AudioSource>().GetComponent<AudioSource>().Play();
-						OneTimeGateSound = false;
+						Timer_Player.instance.BestSurvivalScore_Check();
+						Timer_Player.DullEffectOnpopup = true;
+						gamePlayGui_Script.IsOneTimBest = true;
 					}
-					if (camstoptimer5 > 5f && camstoptimer5 < 8f && isgate5)
-					{
-						wooden_gate2.transform.rotation = Quaternion.Slerp(wooden_gate2.rotation, to2.rotation, Time.deltaTime * 2f);
-						wooden_gate21.transform.rotation = Quaternion.Slerp(wooden_gate21.rotation, to21.rotation, Time.deltaTime * 2f);
-					}
-					// The hand-back starts at 9 s, a second later than in area 1, which gives the
-					// double gate its full 5-8 s swing.
-					if (camstoptimer5 > 9f)
-					{
-						nGUI_Camera.gameObject.GetComponent<Camera>().enabled = true;
-						camerasecond.transform.position = Vector3.Lerp(camerasecond.transform.position, maincam.transform.position, Time.deltaTime * 2f);
-						camerasecond.localEulerAngles = new Vector3(maincam.transform.localRotation.x, maincam.transform.localRotation.y, maincam.transform.localRotation.z);
-					}
-					if (camstoptimer5 > 11f)
-					{
-						survival.IsheathTime = false;
-						maincam.gameObject.GetComponent<Camera>().enabled = true;
-						camerasecond.gameObject.SetActive(false);
-						sec_cam = false;
-					}
-					if (camstoptimer5 > 12f)
-					{
-						isonetime5 = true;
-						camstoptimer5 = 12f;
-					}
-					if (isonetime5 && !GamePlayGUI.isStopTimer && !GamePlayGUI.ExitLevelPressed && !gamePlayGui_Script.IsSave)
-					{
-						head_arrow.gameObject.SetActive(true);
-						head_arrow.transform.LookAt(lookatgate2);
-						GateArrowAnim1.SetActive(true);
-						GateArrowAnim1.GetComponent<Animation>().Play();
-						iacam6 = false;
-						PauseScr.chara_control = 1f;
-						En_Spawn.stop_time = false;
-						GamePlayGUI.IsExitForSurvive = false;
-						gameoverlabel5.GetComponent<UILabel>().enabled = true;
-						maincam.gameObject.GetComponent<Camera>().enabled = true;
-						camerasecond.gameObject.SetActive(false);
-						gameovertimer5 -= Time.deltaTime;
-						gameoverlabel5.GetComponent<UILabel>().text = string.Empty + (int)gameovertimer5;
-					}
-					if (gameovertimer5 < 0f)
-					{
-						gateCloseTimer += Time.deltaTime;
-						wooden_gate2.localEulerAngles = new Vector3(0f, 98f, 0f);
-						wooden_gate21.localEulerAngles = new Vector3(0f, 98f, 0f);
-						gameoverlabel5.GetComponent<UILabel>().text = string.Empty;
-						gameovertimer5 = 0f;
-						GamePlayGUI.ScoreUpdate();
-					}
-					if (gateCloseTimer > 6f && !gamePlayGui_Script.IsSave && !gamePlayGui_Script.IsBack)
-					{
-						zombie_anim.SetBool("ZBShoot", false);
-						zombie_anim.SetBool("ZBwalkShoot", false);
-						zombie_anim.SetBool("ZDwalk", false);
-						zombie_anim.SetBool("ZDwalkShoot", false);
-						zombie_anim.SetBool("ZDShoot", false);
-						zombie_anim.SetBool("ZHitAttack1", false);
-						zombie_anim.SetBool("ZHitAttack2", false);
-						zombie_anim.SetBool("ZHitAttack3", false);
-						zombie_anim.SetBool("ZDeath", false);
-						zombie_anim.SetBool("ZDReloadGun", false);
-						zombie_anim.SetBool("ZDReloadWalk", false);
-						zombie_anim.SetBool("ZD_Right_WalkShoot", false);
-						zombie_anim.SetBool("ZD_Left_WalkShoot", false);
-						zombie_anim.SetBool("ZD_Left_WalkReload", false);
-						zombie_anim.SetBool("ZD_Right_WalkReload", false);
-						zombie_anim.SetBool("ZCeleb", false);
-						zombie_anim.SetBool("ZDIdle", true);
-						Ray_cast.survival_timeup = true;
-						gamePlayGui_Script.instance.oneTimeFB = true;
-						survival.timer5 = 1300f;
-						GamePlayGUI.Survival_gameoverpageTitle.text = "TIME UP";
-						gameoverpage.SetActive(true);
-						gameoverpage.GetComponent<UITexture>().mainTexture = TimeUpGameovertexture;
-						gameoverpage.GetComponent<UITexture>().depth = 6;
-						gameoverpage.transform.localPosition = Vector3.Lerp(gameoverpage.transform.localPosition, new Vector3(0f, 60f, 0f), 5f * Time.deltaTime);
-						if (gamePlayGui_Script.instance.oneTimeFB)
-						{
-							gamePlayGui_Script.instance.FbShare = true;
-							gamePlayGui_Script.instance.oneTimeFB = false;
-						}
-						if (!gamePlayGui_Script.IsOneTimBest)
-						{
-							Timer_Player.instance.BestSurvivalScore_Check();
-							Timer_Player.DullEffectOnpopup = true;
-							gamePlayGui_Script.IsOneTimBest = true;
-						}
-						StarBoy.isfinish = true;
-						GamePlayGUI.dullEffectBg.SetActive(true);
-						GamePlayGUI.dullBgForMarketPage.GetComponent<UITexture>().depth = 1;
-						gamePlayGui_Script.Survival_Over = true;
-						gamePlayGui_Script.gameover = true;
-						gamePlayGui_Script.enemy_stop = true;
-						PauseScr.chara_control = 0f;
-						En_Spawn.stop_time = true;
-						PauseScr.z_time = 0f;
-						gateCloseTimer = 6f;
-					}
-					if (gamePlayGui_Script.enemy_stop)
-					{
-						All_Enemy_Spawn_Pos.gameObject.SetActive(false);
-						All_Health_packs.gameObject.SetActive(false);
-					}
+					StarBoy.isfinish = true;
+					GamePlayGUI.dullEffectBg.SetActive(true);
+					GamePlayGUI.dullBgForMarketPage.GetComponent<UITexture>().depth = 1;
+					gamePlayGui_Script.Survival_Over = true;
+					gamePlayGui_Script.gameover = true;
+					gamePlayGui_Script.enemy_stop = true;
+					PauseScr.chara_control = 0f;
+					En_Spawn.stop_time = true;
+					PauseScr.z_time = 0f;
+					gateCloseTimer = 6f;
+				}
+				if (gamePlayGui_Script.enemy_stop)
+				{
+					All_Enemy_Spawn_Pos.gameObject.SetActive(false);
+					All_Health_packs.gameObject.SetActive(false);
 				}
 			}
 			// Area 6 triggers at wave 20 and reuses area 2's gate 4, spawners 11-18 and
@@ -1636,7 +1635,7 @@ public class Area_coll : MonoBehaviour
 					zombie_anim.SetBool("ZDIdle", true);
 					camerasecond.transform.position = Vector3.MoveTowards(camerasecond.transform.position, gaterefs3.transform.position, Time.deltaTime * 12f);
 					camerasecond.transform.LookAt(lookatgate3);
-					OneTimeGateSound = true;
+					OneTimeGateSound = camstoptimer6 - Time.deltaTime <= 1f;
 				}
 				if (OneTimeGateSound && gamePlayGui_Script.instance.sfx_Pressed_Status == 0)
 				{

@@ -111,7 +111,7 @@ public class DemoDualStickShooterGameCS : MonoBehaviour {
         }
         
         // Narrower than 16:10 gets a wider far field of view.
-        if(cam.aspect<1.6f){
+        if(cam!=null && cam.aspect<1.6f){
             camFarFov = 75;
         }
         

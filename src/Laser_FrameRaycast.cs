@@ -16,7 +16,7 @@ public class Laser_FrameRaycast : MonoBehaviour {
 		RaycastHit hit;
 		if (Physics.Raycast (new Vector3 (Gun_pos.transform.position.x, Gun_pos.transform.position.y, Gun_pos.transform.position.z),-Gun_pos.transform.right, out hit))
 		{
-			End_Pos.transform.position = new Vector3(hit.transform.position.x, End_Pos.position.y, hit.transform.position.z);
+			End_Pos.transform.position = new Vector3(hit.point.x, End_Pos.position.y, hit.point.z);
 		}
 	}
 

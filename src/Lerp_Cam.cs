@@ -83,10 +83,10 @@ public class Lerp_Cam : MonoBehaviour
             {
                 en_text1.GetComponent<Animator>().SetBool("enter", true);
                 en_text2.GetComponent<Animator>().SetBool("enter", true);
+                startTime = Time.time;
+                journeyLength = Vector3.Distance(end.position, start.position);
+                lerp = true;
             }
-            startTime = Time.time;
-            journeyLength = Vector3.Distance(end.position, start.position);
-            lerp = true;
         }
 
         if (!lerp)

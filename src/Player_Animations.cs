@@ -38,7 +38,7 @@ public class Player_Animations : MonoBehaviour
 		
 	}
 
-	void Start ()
+	void OnEnable ()
 	{
 		
 		player_anim = gameObject.GetComponent<Animator>();
@@ -67,8 +67,8 @@ public class Player_Animations : MonoBehaviour
        
 
 
-        // The handlers are added to static events in Start and removed in OnDisable, so an object
-        // that is disabled and then enabled again will not be subscribed again.
+        // The handlers are added to static events in OnEnable and removed in OnDisable, so an object
+        // that is disabled and then enabled again is subscribed again.
         DemoDualStickShooterCharaCS.idle += ZIdle;
         DemoDualStickShooterCharaCS.bShoot += ZBshoot;
         DemoDualStickShooterCharaCS.dShoot += ZDshoot;
@@ -113,6 +113,11 @@ public class Player_Animations : MonoBehaviour
         player_anim.SetBool("ZD_Left_WalkReload", false);
         player_anim.SetBool("ZD_Right_WalkReload", false);
         player_anim.SetBool("ZCeleb", false);
+        player_anim.SetBool("ZBShoot", false);
+        player_anim.SetBool("ZBwalkShoot", false);
+        player_anim.SetBool("ZHitAttack3", false);
+        player_anim.SetBool("Z_Win1", false);
+        player_anim.SetBool("Z_Win2", false);
         player_anim.SetBool("ZDIdle", true);
     }
 
@@ -177,6 +182,8 @@ public class Player_Animations : MonoBehaviour
             player_anim.SetBool("ZD_Right_WalkReload", false);
             player_anim.SetBool("ZCeleb", false);
             player_anim.SetBool("ZDIdle", false);
+            player_anim.SetBool("ZBShoot", false);
+            player_anim.SetBool("ZBwalkShoot", false);
             player_anim.SetBool("ZDShoot", true);
         }
     }
@@ -197,6 +204,8 @@ public class Player_Animations : MonoBehaviour
         player_anim.SetBool("ZCeleb", false);
         player_anim.SetBool("ZDIdle", false);
         player_anim.SetBool("ZDShoot", false);
+        player_anim.SetBool("ZBShoot", false);
+        player_anim.SetBool("ZBwalkShoot", false);
         player_anim.SetBool("ZDwalk", true);
     }
 
@@ -218,6 +227,8 @@ public class Player_Animations : MonoBehaviour
             player_anim.SetBool("ZDIdle", false);
             player_anim.SetBool("ZDShoot", false);
             player_anim.SetBool("ZDwalk", false);
+            player_anim.SetBool("ZBShoot", false);
+            player_anim.SetBool("ZBwalkShoot", false);
             player_anim.SetBool("ZDwalkShoot", true);
         }
     }
@@ -241,6 +252,10 @@ public class Player_Animations : MonoBehaviour
         player_anim.SetBool("ZDShoot", false);
         player_anim.SetBool("ZDwalk", false);
         player_anim.SetBool("ZDwalkShoot", false);
+        player_anim.SetBool("ZBShoot", false);
+        player_anim.SetBool("ZBwalkShoot", false);
+        player_anim.SetBool("Z_Win1", false);
+        player_anim.SetBool("Z_Win2", false);
         player_anim.SetBool("ZDeath", true);
 
         DemoRpgCharaCS.death -= Zdeath;
@@ -261,6 +276,8 @@ public class Player_Animations : MonoBehaviour
         player_anim.SetBool("ZDShoot", false);
         player_anim.SetBool("ZDwalk", false);
         player_anim.SetBool("ZDwalkShoot", false);
+        player_anim.SetBool("ZBShoot", false);
+        player_anim.SetBool("ZBwalkShoot", false);
         player_anim.SetBool("ZHitAttack1", true);
     }
 
@@ -280,6 +297,8 @@ public class Player_Animations : MonoBehaviour
         player_anim.SetBool("ZDShoot", false);
         player_anim.SetBool("ZDwalk", false);
         player_anim.SetBool("ZDwalkShoot", false);
+        player_anim.SetBool("ZBShoot", false);
+        player_anim.SetBool("ZBwalkShoot", false);
         player_anim.SetBool("ZHitAttack2", true);
     }
 
@@ -341,6 +360,8 @@ public class Player_Animations : MonoBehaviour
         player_anim.SetBool("ZDShoot", false);
         player_anim.SetBool("ZDwalk", false);
         player_anim.SetBool("ZDwalkShoot", false);
+        player_anim.SetBool("ZBShoot", false);
+        player_anim.SetBool("ZBwalkShoot", false);
         player_anim.SetBool("ZCeleb", true);
         // Tests whether the Animator is already in the ZCeleb state at the moment the flag is set,
         // so the win pose only follows a second celebration event that arrives after the

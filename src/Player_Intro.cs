@@ -32,32 +32,30 @@ public class Player_Intro : MonoBehaviour {
 	
 	void Update () {
 
-		// Waits 4 seconds of frame time before the camera starts moving; once stop_camLerp is set
-		// the else branch keeps setting start_camLerp, but the distance check below clears it
-		// again in the same frame.
+		// Waits 4 seconds of frame time before the camera starts moving, and the move is timed from
+		// the last waiting frame; once stop_camLerp is set the else branch keeps setting
+		// start_camLerp, but the arrival check below clears it again in the same frame.
 		if (timer < 4f && !stop_camLerp) {
 			timer += Time.deltaTime;
+			startTime = Time.time;
 		} else {
 			start_camLerp = true;
 			Player_Introduction.intro_start = true;
 		}
 			
-		// Distance can never be below 0, so this needs the camera to sit exactly on the target
-		// before the intro ends.
-		if (Vector3.Distance (transform.position, to.position) <= 0f ) {
+		// Vector3's == allows for float rounding, as Lerp may end a hair off the target.
+		if (transform.position == to.position) {
 			
 			start_camLerp = false;
 			stop_camLerp = true;
 		}
 		
 		if (start_camLerp) {
-			// Elapsed time is measured from the previous frame, because startTime is reset every
-			// frame. The fraction is computed before journeyLength is set, so on the first moving
-			// frame it divides by 0.
+			// Elapsed time is measured from the start of the move, so the camera covers speed
+			// units a second from `from` to `to`.
+			journeyLength = Vector3.Distance (from.position, to.position);
 			float distCovered = (Time.time - startTime) * speed;
 			float fracJourney = distCovered / journeyLength;
-			journeyLength = Vector3.Distance (from.position, to.position);
-			startTime = Time.time;
 
             transform.LookAt(Player.transform.position); 
 

@@ -578,9 +578,7 @@ public class Ray_cast : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("AllCoins", PlayerPrefs.GetInt("AllCoins") + 200);
                 Survival_score += 200;
-                // For pots in world 3 the label shows Survival_score, but for coins it shows the
-                // AllCoins total.
-                goldtext.text = "" + Survival_score;
+                goldtext.text = "" + PlayerPrefs.GetInt("AllCoins");
             }
             else
             {

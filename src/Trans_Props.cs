@@ -26,11 +26,11 @@ public class Trans_Props : MonoBehaviour {
 
 		if (col.gameObject.tag == "HideObj") 
 		{
-			// Only one colour is saved, so overlapping two HideObj objects at once restores both
-			// to the colour of the last one entered.
+			// Only one colour is saved; exit restores just its alpha, so each object keeps its own
+			// RGB when two HideObj objects overlap at once.
 			orig_color = col.gameObject.GetComponent<Renderer>().material.color;
-			// The fade keeps this object's RGB, not the hidden object's, and changes only alpha.
-			Color temp = this.gameObject.GetComponent<Renderer>().material.color;
+			// The fade keeps the hidden object's RGB and changes only alpha.
+			Color temp = orig_color;
 			temp.a = hide_factor;
 			col.gameObject.GetComponent<Renderer>().material.color = temp;
 		}
@@ -40,7 +40,9 @@ public class Trans_Props : MonoBehaviour {
 	{
 		if (col.gameObject.tag == "HideObj") 
 		{
-				col.gameObject.GetComponent<Renderer>().material.color = orig_color;
+				Color temp = col.gameObject.GetComponent<Renderer>().material.color;
+				temp.a = orig_color.a;
+				col.gameObject.GetComponent<Renderer>().material.color = temp;
 		}
 	}
 }

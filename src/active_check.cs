@@ -274,6 +274,7 @@ public class active_check : MonoBehaviour {
 			 	player_anim.runtimeAnimatorController = Controller;
 			}
 			else if(PlayerPrefs.GetInt("World") != 3){
+				gun4 = false;
 				gun3 = false;
 				gun2 = false;
 				gun1 = false;
@@ -459,15 +460,16 @@ public class active_check : MonoBehaviour {
 				en_hub_dest = true;
 			}
 	
-			// Fades red and back to white. With lerp_speed 60, any frame with deltaTime at or
-			// above about 0.017 s reaches the target at once; the exact color match is what ends
-			// each half of the fade.
+			// Fades red and back to white, each frame from the body's current colour. With
+			// lerp_speed 60, any frame with deltaTime at or above about 0.017 s reaches the target
+			// at once, faster frames close in on it; the color match is what ends each half of
+			// the fade.
 			if(En_Attack  == true){
 				{
 					if(b == true){
 						
 						if(body.GetComponent<Renderer>().material.color != b_col){
-							body.GetComponent<Renderer>().material.color = Color.Lerp(a_col, b_col, lerp_speed * Time.deltaTime);
+							body.GetComponent<Renderer>().material.color = Color.Lerp(body.GetComponent<Renderer>().material.color, b_col, lerp_speed * Time.deltaTime);
 						}
 						else{
 							b = false;
@@ -483,7 +485,7 @@ public class active_check : MonoBehaviour {
 							En_Attack = false;
 						}
 						else{
-							body.GetComponent<Renderer>().material.color = Color.Lerp(b_col,a_col,lerp_speed * Time.deltaTime);
+							body.GetComponent<Renderer>().material.color = Color.Lerp(body.GetComponent<Renderer>().material.color,a_col,lerp_speed * Time.deltaTime);
 					
 						}
 			
@@ -518,8 +520,8 @@ public class active_check : MonoBehaviour {
 	
 	/// <summary>
 	/// Restores the weapon saved in PlayerPrefs once the laser ends and hides the button for good.
-	/// The photon branch sets gun2 here but gun4 on load, and the blaster branch sets gun3 here but
-	/// gun2 on load.
+	/// The photon branch sets gun2 here but gun4 on load, the blaster branch sets gun3 here but gun2
+	/// on load, and the laser branch (through start_laser) sets gun2 here but gun3 on load.
 	/// </summary>
 	public void Reset_Gun(){
 		
@@ -567,6 +569,12 @@ public class active_check : MonoBehaviour {
 				RuntimeAnimatorController Controller = Instantiate(Resources.Load("ZBlaster_Gun")) as RuntimeAnimatorController;
 			 	player_anim.runtimeAnimatorController = Controller;
 		}
+		else if(PlayerPrefs.GetInt("Weapen_Equip3") == 1 && Ray_cast.world != 3){
+			
+				// The saved laser gun: the laser's model and controller, without the power-up's ray.
+				start_laser();
+				Laser_Ray.SetActive(false);
+		}
 		 else if(Ray_cast.world != 3){
 					gun3 = false;
 					gun2 = false;
@@ -603,6 +611,7 @@ public class active_check : MonoBehaviour {
 			photon_pistole = false;
 			blaster_pistol = false;
 			Laser_pistole = false;
+			gun4 = false;
 			gun3 = false;
 			gun2 = false;
 			gun1 = false;

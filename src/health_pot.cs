@@ -33,9 +33,10 @@ public class health_pot : MonoBehaviour {
 		Player = GameObject.FindGameObjectWithTag("Player");
 		ray_scr = Player.GetComponent<Ray_cast>();
 
-		  bl_hl = new  UISprite[8] ;
+		  // Sized to 8 and 10 slots, keeping the sprites the Inspector assigned.
+		  System.Array.Resize(ref bl_hl, 8) ;
 
-		  bl_pot = new  UISprite[10] ;
+		  System.Array.Resize(ref bl_pot, 10) ;
 
 
 		int x1=0;

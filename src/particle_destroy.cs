@@ -73,6 +73,7 @@ public class particle_destroy : MonoBehaviour {
 			}
 			else
 			{
+				current_time += Time.deltaTime;
 			}
 		}
 		

@@ -35,6 +35,13 @@ public class EnemyDamageTests : FightScene
         Assert.True(Kill_Manager.kill_Anim);
         GameObject coin = Bag_Coin_Pool.instance.coin_list.Find(c => c.activeSelf);
         Assert.Equal(mushroom.transform.position, coin.transform.position);
+
+        var spark = Obj<particle_destroy>("Zombie_Hit_Spark");
+        spark.hit_particle = true;   // a hit spark: lit for 3.5 s
+        PlayerLoop.Run(3f);
+        Assert.True(spark.gameObject.activeSelf);
+        PlayerLoop.Run(1f);
+        Assert.False(spark.gameObject.activeSelf);
     }
 
     [Fact]

@@ -185,7 +185,7 @@ public class LevelSetupTests : PlaySceneTest
         Assert.False(GameObject.Find("CameraSecond").GetComponent<Cam_Slerp>().enabled);
         Assert.True(introCam.enabled && !mainCam.enabled);
 
-        PlayerLoop.Run(5f);
+        PlayerLoop.Run(7f);
 
         Assert.True(mainCam.enabled && !introCam.enabled, "the intro camera hands over to the main camera");
         Assert.Empty(PlayerLoop.Errors);
@@ -209,6 +209,11 @@ public class LevelSetupTests : PlaySceneTest
         Assert.False(Active("laserButt"), "the laser was not bought");
         Assert.Empty(enemies.en_list1);
         Assert.False(chara.enabled || loadout.dual_stick.activeSelf, "single-stick mode");
+
+        active_check.En_Attack = true;   // as an enemy's bite sets it (J19)
+        PlayerLoop.Run(3f, 1f / 120f);
+        Assert.False(active_check.En_Attack, "the red flash ends at 120 frames a second too");
+        Assert.Equal(Color.white, GameObject.FindWithTag("body").GetComponent<Renderer>().material.color);
         Assert.Empty(PlayerLoop.Errors);
     }
 
@@ -248,7 +253,7 @@ public class LevelSetupTests : PlaySceneTest
         PlayerPrefs.SetInt("World", 4);
         PlayerPrefs.SetInt("level", 18);
         NavMeshObstacle obstacle = null;
-        Renderer roof = null, wall = null;
+        Renderer roof = null, wall = null, tree = null;
         PlayerLoop.Build(() =>
         {
             player = Obj("Player_Demo", null, "playerDemo");
@@ -268,6 +273,8 @@ public class LevelSetupTests : PlaySceneTest
             roof.material.color = new Color(0.2f, 0.4f, 0.6f, 1f);
             roof.gameObject.AddComponent<Trans_Props>();
             wall = Obj<Renderer>("Wall", null, "HideObj");
+            tree = Obj<Renderer>("Tree", null, "HideObj");
+            tree.material.color = new Color(0.1f, 0.5f, 0.2f, 1f);
         });
         PlayerLoop.Step();
 
@@ -277,9 +284,13 @@ public class LevelSetupTests : PlaySceneTest
         Assert.True(Active("Bridge") && obstacle.enabled);
 
         roof.SendMessage("OnTriggerEnter", wall.gameObject.AddComponent<BoxCollider>());
-        Assert.Equal(new Color(0.2f, 0.4f, 0.6f, 0.3f), wall.material.color);
+        Assert.Equal(new Color(1f, 1f, 1f, 0.3f), wall.material.color);
+        roof.SendMessage("OnTriggerEnter", tree.gameObject.AddComponent<BoxCollider>());
+        Assert.Equal(new Color(0.1f, 0.5f, 0.2f, 0.3f), tree.material.color);
         roof.SendMessage("OnTriggerExit", wall.GetComponent<Collider>());
         Assert.Equal(Color.white, wall.material.color);
+        roof.SendMessage("OnTriggerExit", tree.GetComponent<Collider>());
+        Assert.Equal(new Color(0.1f, 0.5f, 0.2f, 1f), tree.material.color);
         Assert.Empty(PlayerLoop.Errors);
     }
 }

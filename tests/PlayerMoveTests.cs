@@ -65,6 +65,28 @@ public class PlayerMoveTests : PlaySceneTest
         PlayerLoop.Step();
         Assert.Equal("ZDIdle", Playing());
         Assert.False(DemoDualStickShooterCharaCS.start_shoot);
+
+        void ForwardShot()
+        {
+            Push(walk, 0f, 0f);
+            fire.pressed = true;   // held without a direction: the forward shot
+            fire.vec = Vector2.zero;
+            PlayerLoop.Step();
+            Assert.True(anim.GetBool("ZBShoot"));
+        }
+        // The forward shot gives way to the idle, a directed shot, a walk and a walking shot, and to death.
+        foreach (var (walkX, aimY) in new[] { (0f, 0f), (0f, -1f), (1f, 0f), (1f, -1f) })
+        {
+            ForwardShot();
+            Push(walk, walkX, 0f);
+            Push(fire, 0f, aimY);
+            PlayerLoop.Step();
+            Assert.False(anim.GetBool("ZBShoot"));
+        }
+        ForwardShot();
+        Ray_cast.health = 0f;
+        PlayerLoop.Run(0.5f);
+        Assert.True(anim.GetBool("ZDeath") && !anim.GetBool("ZBShoot"));
         Assert.Empty(PlayerLoop.Errors);
     }
 

@@ -13,8 +13,20 @@ public class PlayerSideTests : FightScene
     public void AfterTheCountdownTheClockRunsAndPickupsAddScoreHealthAndKeys()
     {
         Level(1, 3);
+        var pots = Obj<health_pot>("Blood_Pots");   // with the sprites the Inspector gives it
+        UISprite[] hearts = new UISprite[8], potSprites = new UISprite[10];
+        for (int i = 0; i < 10; i++)
+        {
+            if (i < 8) hearts[i] = Obj<UISprite>("bl_hl" + i);
+            potSprites[i] = Obj<UISprite>("bl_pot" + i);
+        }
+        pots.bl_hl = hearts;
+        pots.bl_pot = potSprites;
         PlayerLoop.Run(4f);
         Assert.True(Timer_Player.st_game);
+        Assert.Equal(7, pots.pot_cnt);
+        Assert.Equal(hearts, pots.bl_hl);
+        Assert.Equal(potSprites, pots.bl_pot);
         PlayerLoop.Run(5f);
         Assert.StartsWith("01:2", GameObject.Find("Game_Timer").GetComponent<UILabel>().text);
 

@@ -109,6 +109,21 @@ public class PowerUpTests : GameTest
     }
 
     [Fact]
+    public void ASavedLaserGunIsBackWhenTheLaserPowerUpEnds()
+    {
+        PlayerPrefs.SetInt("weapen_purchased3", 1);
+        PlayerPrefs.SetInt("Weapen_Equip3", 1);
+        gamePlayGui_Script gui = LaserLevel();
+        Assert.True(Shown("laser_gun"));
+        gui.LaserGun_On();
+        PlayerLoop.Run(5.5f);
+        Assert.False(gui.laserRay.activeSelf);
+        Assert.True(Shown("laser_gun") && !Shown("dual_pistol"));
+        Assert.False(active_check.gun0);
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
     public void ExitPromptHoldsTheLaserAndNoGivesTheButtonBackOnlyWhileTheLaserIsUnused()
     {
         PlayerPrefs.SetInt("weapen_purchased3", 1);

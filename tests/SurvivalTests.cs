@@ -91,6 +91,7 @@ public class SurvivalTests : ModeSceneTest
         Assert.True(En_Spawn.stop_time, "the gate cut-scene holds the spawners");
         Assert.True(areas.sec_cam);
         PlayerLoop.Run(12f, 0.1f);
+        Assert.Equal(1, areas.wooden_gate1.GetComponent<AudioSource>().playCount);
         Assert.True(areas.head_arrow.gameObject.activeSelf, "the arrow points to the opened gate");
         Assert.Equal(1f, PauseScr.chara_control);
         Assert.Equal("13", areas.gameoverlabel.GetComponent<UILabel>().text);
@@ -182,6 +183,41 @@ public class SurvivalTests : ModeSceneTest
         Assert.Equal(StarBoy.Level_score, PlayerPrefs.GetInt("GameOver_BestScore1"));
         Assert.Equal("" + StarBoy.Level_score, gui.gameover_bestScore.text);
         Assert.True(clock.SubmitScoreAnim.GetBool("SubmitScorePage"));
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
+    public void CoinsAndPotsGoToTheSavedCoinsThatTheGoldLabelShows()
+    {
+        Start(500);
+        var fx = GameObject.Find("Particle_PlaceHolder1").GetComponent<Particles_PlaceHolder>();
+        fx.Coin_Particle = fx.Pot_Particle = PlayerLoop.Asset(new GameObject("Pickup_Particle"));
+        player.SendMessage("OnTriggerEnter", Obj<BoxCollider>("Coin", null, "Coin"));
+        player.SendMessage("OnTriggerEnter", Obj<BoxCollider>("pot", Obj("Money_Bag").transform, "pot"));
+        Assert.Equal(750, PlayerPrefs.GetInt("AllCoins"));
+        Assert.Equal("750", GameObject.Find("GoldText").GetComponent<UILabel>().text);
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
+    public void AreaFivesCountdownRunsOnIntoTheNextWaveAndItsTimeUpEndsTheRun()
+    {
+        debugWave = 18;
+        Start(500);
+        triggers[5].SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
+        Assert.Equal(18, areas.wavecount);
+        PlayerLoop.Run(14f, 0.1f);
+        Assert.True(areas.isarea5);
+        Assert.Equal(1f, PauseScr.chara_control);
+        Assert.Equal("13", areas.gameoverlabel5.GetComponent<UILabel>().text);
+
+        KillWave();
+        PlayerLoop.Run(3f, 0.1f);
+        Assert.Equal("10", areas.gameoverlabel5.GetComponent<UILabel>().text);
+        PlayerLoop.Run(20f, 0.1f);
+        Assert.True(Ray_cast.survival_timeup);
+        Assert.True(areas.gameoverpage.activeSelf);
+        Assert.Equal(1, areas.wooden_gate2.GetComponent<AudioSource>().playCount);
         Assert.Empty(PlayerLoop.Errors);
     }
 

@@ -117,11 +117,45 @@ public class TutorialTests : GameTest
         Assert.True(popup.GetComponentInChildren<Animator>().enabled && GameObject.Find("Plant2(Clone)"));
         Assert.All(captions, c => Assert.True(c.GetComponent<Animator>().GetBool("enter")));
         Assert.Equal(2, System.Array.FindAll(Object.FindObjectsOfType<Transform>(), t => t.name == "Plant_Explo(Clone)").Length);
-        PlayerLoop.Run(0.6f);
-        Assert.All(captions, c => Assert.False(c.GetComponent<UISprite>().enabled));
-        PlayerLoop.Run(2f);
-        Assert.Equal(cam.start.position, cam.transform.position);
+        PlayerLoop.Run(2.8f);
+        Assert.Equal(20f, cam.transform.position.z, 3);
         Assert.False(popup);
+        PlayerLoop.Run(2.5f);
+        Assert.All(captions, c => Assert.False(c.GetComponent<UISprite>().enabled));
+        PlayerLoop.Run(2.5f);
+        Assert.Equal(cam.start.position, cam.transform.position);
+        Assert.Empty(PlayerLoop.Errors);
+    }
+
+    [Fact]
+    public void IntroCameraHoldsOnTheEnemiesFiveSecondsSendsInTheirCaptionsThenComesBack()
+    {
+        PlayerPrefs.SetInt("World", 1);
+        PlayerPrefs.SetInt("level", 4);
+        Lerp_Cam cam = null;
+        var captions = new Animator[2];
+        PlayerLoop.Build(() =>
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                captions[i] = Obj<Animator>("En_Text" + (i + 3));
+                captions[i].gameObject.AddComponent<UISprite>();
+            }
+            Obj("Lerp_DestW1L4").transform.position = new Vector3(0f, 10f, 20f);
+            cam = Obj<Lerp_Cam>("IntroCam");
+            cam.start = Obj("cam_start").transform;
+            cam.start.position = new Vector3(0f, 10f, -20f);
+        });
+        PlayerLoop.Run(5.5f);   // 40 units at 8 a second
+        Assert.Equal(20f, cam.transform.position.z, 3);
+        Assert.All(captions, c => Assert.False(c.GetBool("enter")));
+        PlayerLoop.Run(5f);
+        Assert.All(captions, c => Assert.True(c.GetBool("enter")));
+        Assert.Equal(20f, cam.transform.position.z, 3);
+        PlayerLoop.Run(2.5f);
+        Assert.All(captions, c => Assert.False(c.GetComponent<UISprite>().enabled));
+        PlayerLoop.Run(5f);
+        Assert.Equal(cam.start.position, cam.transform.position);
         Assert.Empty(PlayerLoop.Errors);
     }
 
@@ -138,8 +172,9 @@ public class TutorialTests : GameTest
             intro.main_camera = Obj<Camera>("Main Camera").gameObject;
             intro.main_camera.GetComponent<Camera>().enabled = false;
             intro.from = Obj("from").transform;
+            intro.from.position = new Vector3(0f, 0f, 1.3f);
             intro.to = Obj("to").transform;
-            intro.to.position = new Vector3(0f, 2f, -3f);
+            intro.to.position = new Vector3(0f, 2f, -3.1f);   // Lerp ends a float's hair short of it
             intro.Player = player.gameObject;
             intro.speed = 5f;
         });
@@ -148,6 +183,9 @@ public class TutorialTests : GameTest
         Assert.False(intro.main_camera.GetComponent<Camera>().enabled);
         PlayerLoop.Run(0.4f);
         Assert.Equal(0.6f, player["Z_Intro"].speed);
+        Assert.InRange(intro.transform.position.z, -2f, 1f);   // on its way at 5 a second
+        Assert.False(intro.main_camera.GetComponent<Camera>().enabled);
+        PlayerLoop.Run(1f);
         Assert.True(intro.main_camera.GetComponent<Camera>().enabled);
         Assert.False(intro.GetComponent<Camera>().enabled);
         Assert.Empty(PlayerLoop.Errors);
